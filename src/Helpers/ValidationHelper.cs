@@ -1,0 +1,8 @@
+namespace DALNETEC.Settings;
+
+public static class ValidationHelper
+{
+    public static void GetAccountsAsQbCustomers()
+    {
+    }
+}
