@@ -27,14 +27,14 @@ namespace DALNETEC
 
         public static void NewBillCycle()
         {
-            Settings.Default.BillCycle = QueryNextBillCycleIndex();
-            Settings.Default.Save();
+            Properties.Settings.Default.BillCycle = QueryNextBillCycleIndex();
+            Properties.Settings.Default.Save();
             ClearTables();
         }
         public static void CloseBillCycle()
         {
-            Settings.Default.BillCycle = -1;
-            Settings.Default.Save();
+            Properties.Settings.Default.BillCycle = -1;
+            Properties.Settings.Default.Save();
             ClearTables();
         }
         public static void ClearTables()
@@ -440,7 +440,7 @@ namespace DALNETEC
         #endregion
         #region Table init
         public static int GetCycle() =>
-            Settings.Default.BillCycle;
+            Properties.Settings.Default.BillCycle;
         public static void InitTransTable(ref DataTable table)
         {
             foreach (string header in new List<string>()

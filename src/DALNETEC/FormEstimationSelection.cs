@@ -50,9 +50,9 @@ namespace DALNETEC
 
         private void FormEstimationSelection_Load(object sender, EventArgs e)
         {
-            ddRange.SelectedIndex = Settings.Default.EstimateYearLimit - dropdownOffset;
+            ddRange.SelectedIndex = Properties.Settings.Default.EstimateYearLimit - dropdownOffset;
             txtReadDate.Text = est.DetectDate();
-            txtAdjust.Text = Settings.Default.EstimateAdjFactor.ToString();
+            txtAdjust.Text = Properties.Settings.Default.EstimateAdjFactor.ToString();
             if (!calcAll)
             {
                 txtReadDate.Enabled = false;
@@ -110,9 +110,9 @@ namespace DALNETEC
 
         private void SaveEstimatePrefs(int yearLimit, int adjFactor)
         {
-            Settings.Default.EstimateYearLimit = yearLimit;
-            Settings.Default.EstimateAdjFactor = adjFactor;
-            Settings.Default.Save();
+            Properties.Settings.Default.EstimateYearLimit = yearLimit;
+            Properties.Settings.Default.EstimateAdjFactor = adjFactor;
+            Properties.Settings.Default.Save();
         }
         #endregion
 

@@ -71,7 +71,7 @@ namespace DALNETEC
             this.pbService1 = new System.Windows.Forms.PictureBox();
             this.lblUtility1 = new System.Windows.Forms.Label();
             this.lblRate1 = new System.Windows.Forms.Label();
-            this.ugvHistory = new DALNETEC.UsageGridView();
+            this.ugvHistory = new UsageGridView();
             this.pnlServiceInfo.SuspendLayout();
             this.modernPanel1.SuspendLayout();
             this.pnlUtilities.SuspendLayout();

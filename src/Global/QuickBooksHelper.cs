@@ -201,7 +201,7 @@ namespace DALNETEC
         {
             customerBalances = null;
         }
-        public static string BuildInvoiceXml(Customer customer, string refNo, List<(string itemName, string description, int qty, decimal amount)> lineItems, DateTime postDate, DateTime dueDate, bool printLater, Service serviceLoc = null, decimal? prevBal = null)
+        public static string BuildInvoiceXml(Customer customer, string refNo, List<(string itemName, string description, int qty, decimal amount)> lineItems, DateTime postDate, DateTime dueDate, bool forPrint = false, Service serviceLoc = null, decimal? prevBal = null)
         {
             var doc = new XmlDocument();
             doc.AppendChild(doc.CreateXmlDeclaration("1.0", null, null));
@@ -251,7 +251,7 @@ namespace DALNETEC
             }
             invoiceAdd.AppendChild(doc.CreateElement("DueDate")).InnerText = dueDate.ToString("yyyy-MM-dd");
             invoiceAdd.AppendChild(doc.CreateElement("FOB")).InnerText = prevBal.HasValue ? prevBal.Value.ToString("C2") : null;
-            invoiceAdd.AppendChild(doc.CreateElement("IsToBePrinted")).InnerText = printLater ? "true" : "false";
+            invoiceAdd.AppendChild(doc.CreateElement("IsToBePrinted")).InnerText = forPrint ? "true" : "false";
 
 
             // Sales Tax Code Ref for Ship Address

@@ -128,7 +128,7 @@ namespace DALNETEC.SubForms
             }
 
             // save changed parent info
-            Classes.BillCycle.ChangeoutDict.Add(newMeterNo, usage);
+            BillCycle.ChangeoutDict.Add(newMeterNo, usage);
 
             // update forms
             subForm.RefreshParentForms();

@@ -831,7 +831,7 @@ namespace DALNETEC
         }
         private void usageSummaryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, timePeriod: true, summaryType: true))
+            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, true, true))
             {
                 if (form.ShowDialog() == DialogResult.OK)
                 {
@@ -856,7 +856,7 @@ namespace DALNETEC
         }
         private void usageByMeterSizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, timePeriod: true, summaryType: true))
+            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, true, true))
             {
                 if (form.ShowDialog() == DialogResult.OK)
                 {
@@ -869,7 +869,7 @@ namespace DALNETEC
         private void accountsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             var filters = new List<string>() { "ACCT_NO", "REV_FNAME" };
-            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, filters, "ACCT_NO", filter: new List<string>() {"Any", "Active", "Inactive"}))
+            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, filters, "ACCT_NO", filterOptions: new List<string>() {"Any", "Active", "Inactive"}))
             {
 
                 if (form.ShowDialog() == DialogResult.OK)
@@ -883,7 +883,7 @@ namespace DALNETEC
         private void accountContactsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var filters = new List<string>() { "ACCT_NO", "REV_FNAME" };
-            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, filters, "ACCT_NO", filter: new List<string>() { "Any", "Active", "Inactive" }))
+            using (FormReportSort form = new FormReportSort(((ToolStripMenuItem)sender).Text, filters, "ACCT_NO", filterOptions: new List<string>() { "Any", "Active", "Inactive" }))
             {
 
                 if (form.ShowDialog() == DialogResult.OK)
@@ -897,7 +897,7 @@ namespace DALNETEC
         private void genericToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ReportTemplate template = (ReportTemplate)((ToolStripMenuItem)sender).Tag;
-            using (FormReportSort form = new FormReportSort(template.Name, template.SortOptions, "ACCT_NO", filter: new List<string>() { "Any", "Active", "Inactive" }))
+            using (FormReportSort form = new FormReportSort(template.Name, template.SortOptions, "ACCT_NO", filterOptions: new List<string>() { "Any", "Active", "Inactive" }))
             {
 
                 if (form.ShowDialog() == DialogResult.OK)

@@ -1,0 +1,4 @@
+// Stand-in for PdfiumViewer, not served here: see README.
+namespace PdfiumViewer
+{
+}
