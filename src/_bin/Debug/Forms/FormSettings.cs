@@ -447,21 +447,38 @@ namespace DALNETEC
 
             return (editData, acctUtils);
         }
-        private DataTable CalculateBills(DataTable editData, DateTime[] dates, Dictionary<string, List<Utility>> acctUtils)
+        internal static DataTable CalculateBills(DataTable editData, DateTime[] dates, Dictionary<string, List<Utility>> acctUtils, Dictionary<string, decimal> balances = null)
         {
             DataTable dt = editData;
             dt.Columns.Add("CHARGE", typeof(float));
+            dt.Columns.Add("PREV_BALANCE", typeof(decimal));
+            dt.Columns.Add("BALANCE", typeof(decimal));
+            if (balances != null)       // real bills (FormCalcBills): QuickBooks balances, invoice numbers, penalties
+            {
+                if (!dt.Columns.Contains("REF_NO"))
+                    dt.Columns.Add("REF_NO");
+                dt.Columns.Add("hasPenalty", typeof(bool));
+            }
 
             // Calculate and add charge to each transaction.
             foreach (DataRow row in dt.Rows)
             {
                 string acctNo = row["ACCT_NO"].ToString();
                 int.TryParse(row["DIFF"].ToString(), out int diff);
+                decimal prevBalance = 0;
+                balances?.TryGetValue(acctNo, out prevBalance);
 
-                Invoice inv = new Invoice(row["SERV_ID"].ToString(), acctNo, "AC", "", dates, acctUtils[acctNo], null, null, diff);
+                Invoice inv = new Invoice(row["SERV_ID"].ToString(), acctNo, "AC", "", dates, acctUtils[acctNo], row, balances == null ? null : prevBalance, diff);
                 inv.AddToBillCycle();
 
                 row["CHARGE"] = inv.Amount;
+                row["PREV_BALANCE"] = prevBalance;
+                row["BALANCE"] = prevBalance + inv.Amount;
+                if (balances != null)
+                {
+                    row["REF_NO"] = inv.RefNo;
+                    row["hasPenalty"] = inv.HasPenalty;
+                }
             }
 
             return dt;
