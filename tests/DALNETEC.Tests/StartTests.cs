@@ -9,6 +9,7 @@ namespace DALNETEC.Tests
         [Fact]
         public void StartCreatesMainWindowWithConfigurationLoaded()
         {
+            TestData.FreshDatabase();
             using (var main = new FormMain())
             {
                 Assert.NotNull(ConfigManager.Config);
