@@ -18,6 +18,7 @@ namespace DALNETEC
         public FormMain()
         {
             ConfigManager.Load();
+            DatabaseComparer.ShowSchemaErrors();
             InitializeComponent();
         }
 
