@@ -118,7 +118,7 @@ namespace DALNETEC
             if (min != null)
             {
                 included = ToInt(min["END_RANGE"]);
-                decimal amount = ToDecimal(min["RATEAMT"]) * Math.Max(utility.Edus, 1);
+                decimal amount = Math.Round(ToDecimal(min["RATEAMT"]) * Math.Max(utility.Edus, 1), 2, MidpointRounding.AwayFromZero);
                 AddTransaction(utility, TranCode, isUsage ? "MIN" : "FLT", amount);
             }
             if (!isUsage)
