@@ -235,7 +235,8 @@ public class MyFontResolver : PdfSharp.Fonts.IFontResolver
     public byte[] GetFont(string faceName)
     {
         if (faceName == "Arial#")
-            return File.ReadAllBytes(@"C:\Windows\Fonts\arial.ttf");
+            return File.ReadAllBytes(File.Exists(@"C:\Windows\Fonts\arial.ttf") ? @"C:\Windows\Fonts\arial.ttf"
+                : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"); // no Windows fonts here: DejaVu Sans
 
         throw new InvalidOperationException("Font not found.");
     }
