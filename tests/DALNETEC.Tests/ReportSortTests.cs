@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DALNETEC.SubForms;
+using Xunit;
+
+namespace DALNETEC.Tests
+{
+    public class ReportSortTests
+    {
+        private class SortForm : FormReportSort
+        {
+            public SortForm(bool enableMonth)
+                : base("Open Balance Report", new List<string> { "ACCT_NO", "FullName" }, "FullName", enableMonth) { }
+
+            public bool PressEnter() => ProcessDialogKey(Keys.Enter);
+        }
+
+        // Enter in a drop-down clicks Print Preview (the ModernButton's accept proxy); a report without a month takes month 1
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void EnterAcceptsTheChosenSortMonthAndYear(bool enableMonth)
+        {
+            using (var form = new SortForm(enableMonth))
+            {
+                form.Show();
+                Assert.True(form.Controls["ddSortOptions"].Focus());
+                Assert.True(form.PressEnter());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("FullName", form.SelectedSort);
+                Assert.Equal(enableMonth ? DateTime.Now.Month : 1, form.Month);
+                Assert.Equal(DateTime.Now.Year, form.Year);
+            }
+        }
+    }
+}
