@@ -1,4 +1,3 @@
-using DALNETEC.Classes;
 
 namespace DALNETEC.SubForms
 {

@@ -1,4 +1,3 @@
-using DALNETEC.Classes;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
