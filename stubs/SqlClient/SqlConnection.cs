@@ -20,16 +20,27 @@ namespace System.Data.SqlClient
             SqliteFunction.RegisterFunction(typeof(IsNumericFunction));
         }
 
-        internal readonly string Database;
+        internal string Database;
         internal SqliteConnection Inner;
+        string connectionString;
 
         public SqlConnection(string connectionString)
         {
-            var b = new DbConnectionStringBuilder { ConnectionString = connectionString };
-            object name;
-            if (!b.TryGetValue("Database", out name) && !b.TryGetValue("Initial Catalog", out name))
-                name = "master";
-            Database = name.ToString();
+            ConnectionString = connectionString;
+        }
+
+        public string ConnectionString
+        {
+            get => connectionString;
+            set
+            {
+                var b = new DbConnectionStringBuilder { ConnectionString = value };
+                object name;
+                if (!b.TryGetValue("Database", out name) && !b.TryGetValue("Initial Catalog", out name))
+                    name = "master";
+                Database = name.ToString();
+                connectionString = value;
+            }
         }
 
         internal bool IsMaster => Database.Equals("master", StringComparison.OrdinalIgnoreCase);
