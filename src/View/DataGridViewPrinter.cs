@@ -36,11 +36,18 @@ public class DataGridViewPrinter
         ExportDataGridViewToPdf(dgv, pdfPath);
 
         // Launch default PDF viewer
-        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+        try
         {
-            FileName = pdfPath,
-            UseShellExecute = true
-        });
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+            {
+                FileName = pdfPath,
+                UseShellExecute = true
+            });
+        }
+        catch (System.ComponentModel.Win32Exception) // no default viewer (off Windows without xdg-open): the program's own preview
+        {
+            DALNETEC.PrintableDoc.Preview(pdfPath);
+        }
     }
 
     public void ExportDataGridViewToPdf(DataGridView dgv, string path)

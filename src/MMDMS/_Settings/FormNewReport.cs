@@ -68,9 +68,11 @@ namespace DALNETEC.Settings
                 return;
             }
 
+            clbSortOptions.BeginUpdate();
             clbSortOptions.Items.Clear();
             foreach (DataColumn column in table.Columns)
                 clbSortOptions.Items.Add(column.ColumnName, true);
+            clbSortOptions.EndUpdate();
             lblRowCount.Text = $"{table.Rows.Count} rows";
         }
 
