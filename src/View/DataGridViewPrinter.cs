@@ -36,11 +36,18 @@ public class DataGridViewPrinter
         ExportDataGridViewToPdf(dgv, pdfPath);
 
         // Launch default PDF viewer
-        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+        try
         {
-            FileName = pdfPath,
-            UseShellExecute = true
-        });
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+            {
+                FileName = pdfPath,
+                UseShellExecute = true
+            });
+        }
+        catch (System.ComponentModel.Win32Exception) // no default viewer (off Windows without xdg-open): the program's own preview
+        {
+            DALNETEC.PrintableDoc.Preview(pdfPath);
+        }
     }
 
     public void ExportDataGridViewToPdf(DataGridView dgv, string path)
@@ -235,7 +242,8 @@ public class MyFontResolver : PdfSharp.Fonts.IFontResolver
     public byte[] GetFont(string faceName)
     {
         if (faceName == "Arial#")
-            return File.ReadAllBytes(@"C:\Windows\Fonts\arial.ttf");
+            return File.ReadAllBytes(File.Exists(@"C:\Windows\Fonts\arial.ttf") ? @"C:\Windows\Fonts\arial.ttf"
+                : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"); // no Windows fonts here: DejaVu Sans
 
         throw new InvalidOperationException("Font not found.");
     }
