@@ -1,6 +1,4 @@
 using DALNETEC.Billing;
-using DALNETEC.Models;
-using DALNETEC.SpecialBills;
 using DALNETEC.SubForms;
 using System;
 using System.Collections.Generic;
@@ -31,6 +29,9 @@ namespace DALNETEC
 
         private void Billing_Load(object? sender, EventArgs e)
         {
+            if (Properties.Settings.Default.BillCycle == -1)
+                BillCycle.NewBillCycle();
+
             lblBillCycle.Text = BillCycle.GetCycle().ToString();
             LoadRouteProgressBar();
 
