@@ -134,7 +134,6 @@ namespace DALNETEC.SubForms
             // 
             // txtReadDate
             // 
-            this.txtReadDate.BackColor = Color.Transparent;
             this.txtReadDate.BackgroundColor = Color.White;
             this.txtReadDate.BorderColor = Color.LightGray;
             this.txtReadDate.BorderRadius = 6;

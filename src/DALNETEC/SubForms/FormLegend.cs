@@ -27,7 +27,7 @@ namespace DALNETEC.SubForms
             [
                 (UIConstants.ColorEstimated, "Estimated reading and usage"),
                 (UIConstants.ColorModified, "Reading or usage changed by hand"),
-                (UIConstants.ColorInaccurate, $"Usage over {QbCfg.ErrorAllow:P0} off the predicted usage"),
+                (UIConstants.ColorInaccurate, $"Usage over {QbCfg.ErrorAllow * 100:0}% off the predicted usage"),
                 (UIConstants.ColorZero, "No usage where usage is predicted"),
                 (UIConstants.ColorError, "Error: reading below the old reading"),
                 (UIConstants.ColorUnread, "Unread: double-click ESTIMATE to estimate"),
