@@ -76,6 +76,9 @@ namespace DALNETEC.Billing
         /// </summary>
         public int GetEstimate(string acctNo)
         {
+            if (string.IsNullOrEmpty(acctNo))
+                return 0;
+
             if (!estimates.TryGetValue(acctNo, out int estimate))
             {
                 history ??= QueryHistory();
