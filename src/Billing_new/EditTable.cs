@@ -163,7 +163,7 @@ public class EditTable
 
     private void LoadPredictions()
     {
-        string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Estimation", "predictions.json");
+        string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Estimation\predictions.json");
         string json = File.ReadAllText(path);
 
         predictions = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, int>>(json);
