@@ -3,6 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build src -v q -nologo
-export LANG=en_US.UTF-8
+export LANG=en_US.UTF-8 MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then exec mono src/bin/Debug/net48/DALNETEC.exe
 else exec xvfb-run -a mono src/bin/Debug/net48/DALNETEC.exe; fi
