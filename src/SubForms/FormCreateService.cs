@@ -315,7 +315,7 @@ namespace DALNETEC.SubForms
             // 
             this.lblSuffix.AutoSize = true;
             this.lblSuffix.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.lblSuffix.Location = new System.Drawing.Point(22, 45);
+            this.lblSuffix.Location = new System.Drawing.Point(501, 45);
             this.lblSuffix.Name = "lblSuffix";
             this.lblSuffix.Size = new System.Drawing.Size(49, 21);
             this.lblSuffix.TabIndex = 0;
@@ -331,11 +331,11 @@ namespace DALNETEC.SubForms
             this.txtSuffix.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSuffix.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.txtSuffix.ForegroundColor = System.Drawing.Color.Black;
-            this.txtSuffix.Location = new System.Drawing.Point(26, 69);
+            this.txtSuffix.Location = new System.Drawing.Point(505, 69);
             this.txtSuffix.Name = "txtSuffix";
             this.txtSuffix.Padding = new System.Windows.Forms.Padding(10, 2, 10, 2);
-            this.txtSuffix.Size = new System.Drawing.Size(95, 25);
-            this.txtSuffix.TabIndex = 1;
+            this.txtSuffix.Size = new System.Drawing.Size(103, 25);
+            this.txtSuffix.TabIndex = 3;
             this.txtSuffix.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.txtSuffix.TextValue = "";
             this.txtSuffix.TextChanged += new System.EventHandler(this.txtAny_TextChanged);
@@ -344,7 +344,7 @@ namespace DALNETEC.SubForms
             // 
             this.lblHouseNumber.AutoSize = true;
             this.lblHouseNumber.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.lblHouseNumber.Location = new System.Drawing.Point(133, 45);
+            this.lblHouseNumber.Location = new System.Drawing.Point(22, 45);
             this.lblHouseNumber.Name = "lblHouseNumber";
             this.lblHouseNumber.Size = new System.Drawing.Size(116, 21);
             this.lblHouseNumber.TabIndex = 0;
@@ -360,11 +360,11 @@ namespace DALNETEC.SubForms
             this.txtHouseNumber.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHouseNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.txtHouseNumber.ForegroundColor = System.Drawing.Color.Black;
-            this.txtHouseNumber.Location = new System.Drawing.Point(137, 69);
+            this.txtHouseNumber.Location = new System.Drawing.Point(26, 69);
             this.txtHouseNumber.Name = "txtHouseNumber";
             this.txtHouseNumber.Padding = new System.Windows.Forms.Padding(10, 2, 10, 2);
             this.txtHouseNumber.Size = new System.Drawing.Size(112, 25);
-            this.txtHouseNumber.TabIndex = 2;
+            this.txtHouseNumber.TabIndex = 1;
             this.txtHouseNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.txtHouseNumber.TextValue = "";
             this.txtHouseNumber.TextChanged += new System.EventHandler(this.txtAny_TextChanged);
@@ -373,7 +373,7 @@ namespace DALNETEC.SubForms
             // 
             this.lblStreet.AutoSize = true;
             this.lblStreet.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.lblStreet.Location = new System.Drawing.Point(261, 45);
+            this.lblStreet.Location = new System.Drawing.Point(146, 45);
             this.lblStreet.Name = "lblStreet";
             this.lblStreet.Size = new System.Drawing.Size(96, 21);
             this.lblStreet.TabIndex = 0;
@@ -389,11 +389,11 @@ namespace DALNETEC.SubForms
             this.txtStreet.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtStreet.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.txtStreet.ForegroundColor = System.Drawing.Color.Black;
-            this.txtStreet.Location = new System.Drawing.Point(265, 69);
+            this.txtStreet.Location = new System.Drawing.Point(150, 69);
             this.txtStreet.Name = "txtStreet";
             this.txtStreet.Padding = new System.Windows.Forms.Padding(10, 2, 10, 2);
             this.txtStreet.Size = new System.Drawing.Size(343, 25);
-            this.txtStreet.TabIndex = 3;
+            this.txtStreet.TabIndex = 2;
             this.txtStreet.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.txtStreet.TextValue = "";
             this.txtStreet.TextChanged += new System.EventHandler(this.txtAny_TextChanged);
