@@ -20,6 +20,19 @@ namespace DALNETEC
             ConfigManager.Load();
             DatabaseComparer.ShowSchemaErrors();
             InitializeComponent();
+            HostForm(tabAccounts, new FormAccounts());
+            HostBilling();
+            HostForm(tabSettings, new FormSettings());
+        }
+
+        /// <summary>
+        /// The Billing page; after Close Bill Cycle closes it, it comes back ready for the next cycle.
+        /// </summary>
+        private void HostBilling()
+        {
+            var billing = new FormBilling();
+            billing.FormClosed += (s, e) => BeginInvoke(new Action(HostBilling));
+            HostForm(tabBilling, billing);
         }
 
         /// <summary>
