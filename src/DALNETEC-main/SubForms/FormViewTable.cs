@@ -94,7 +94,7 @@ namespace DALNETEC.SubForms
 
         private void ApplyFilter(string columnName = "", string filterValue = "")
         {
-            if (string.IsNullOrEmpty(columnName) || string.IsNullOrEmpty(filterValue) || filterValue.Equals("Filter"))
+            if (string.IsNullOrEmpty(columnName) || string.IsNullOrEmpty(filterValue) || filterValue.Equals(txtFilter.Placeholder))
             {
                 table.DefaultView.RowFilter = ""; // Reset filter
             }

@@ -634,7 +634,7 @@ namespace DALNETEC
                 }
             }
 
-            if (ddRate.SelectedIndex == 0)      // If "Select Rate Code" or something blank is selected,
+            if (ddRate.SelectedIndex <= 0)      // If "Select Rate Code" or something blank is selected,
             {
                 ClearRateUi();                  // Clear all reference boxes.
                 DisableRateBoxes();             // disable all boxes again (because the error clearing re-enables all boxes).
