@@ -80,8 +80,8 @@ namespace DALNETEC
 
             // Filter by routes manually
             var filtered = ds.Bills.AsEnumerable()
-                             .Where(row => routes.Select(i => i.ToString())
-                                                 .Contains(row.Field<string>("ROUTE_NO")));
+                             .Where(row => int.TryParse(row.Field<string>("ROUTE_NO"), out int route)
+                                           && routes.Contains(route)); // the panel's routes are numbers ("01" is route 1)
 
 
             var filteredTable = filtered.Any()

@@ -30,7 +30,7 @@ public class DataGridViewPrinter
 
     public void ShowPreview()
     {
-        PdfSharp.Fonts.GlobalFontSettings.FontResolver = new MyFontResolver();
+        PdfSharp.Fonts.GlobalFontSettings.FontResolver ??= new MyFontResolver(); // PDFsharp refuses a new resolver once one was used (a report may have rendered)
 
         string pdfPath = Path.Combine(projectFolder, "GridPreview.pdf");
         ExportDataGridViewToPdf(dgv, pdfPath);

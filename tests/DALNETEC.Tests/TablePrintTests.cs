@@ -21,7 +21,7 @@ namespace DALNETEC.Tests
                 for (int i = 0; i < rows; i++)
                     grid.Rows.Add((1000 + i).ToString(), "Customer " + i);
 
-                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new MyFontResolver();
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver ??= new MyFontResolver();
                 new DataGridViewPrinter(grid).ExportDataGridViewToPdf(grid, path);
             }
             using (var pdf = PdfReader.Open(path, PdfDocumentOpenMode.Import))

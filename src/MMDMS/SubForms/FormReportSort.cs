@@ -61,6 +61,7 @@ namespace DALNETEC.SubForms
   	      } else {
   		      	ddFilterOptions.DataSource = filterOptions;
             	ddFilterOptions.SelectedIndex = 0;
+            	ddMonth.Visible = ddYear.Visible = lblMonth.Visible = lblYear.Visible = false; // the filter takes their place
   	      }
         }
 
