@@ -163,6 +163,46 @@ namespace DALNETEC.SubForms
 
         private void ExportBalances()
         {
+            // Validate QuickBooks is running and ready for use
+            if (!QuickBooksHelper.ShowIsQuickBooksReady())
+                return;
+
+            string filePath = null;
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.Title = "Save Balance Export File";
+                saveFileDialog.Filter = "CSV Files (*.csv)|*.csv";
+                saveFileDialog.FileName = $"Balances_{DateTime.Today:yyyyMMdd}.csv";
+
+                // create directories if not found first
+                var dir = Path.GetFullPath("..\\..\\..\\Backups");
+                Directory.CreateDirectory(dir);
+
+                saveFileDialog.InitialDirectory = dir;
+
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    filePath = saveFileDialog.FileName;
+                }
+            }
+            if (string.IsNullOrEmpty(filePath))
+                return;
+
+            MessageBox.Show($"Successfully exported {WriteBalancesCsv(filePath)} balances to CSV!");
+        }
+
+        // Writes the open company's customer balances in the format ImportBalances reads
+        public static int WriteBalancesCsv(string path)
+        {
+            QuickBooksHelper.RefreshCustomerBalances();
+            var lines = new List<string> { "ACCT_NO,Charge Description,Balance" };
+            foreach (var kvp in QuickBooksHelper.GetCustomerBalances())
+            {
+                if (kvp.Key != "" && kvp.Value != 0)
+                    lines.Add($"{kvp.Key},{QbCfg.WaterUsageItem},{kvp.Value}");
+            }
+            File.WriteAllLines(path, lines);
+            return lines.Count - 1;
         }
 
         private void ImportBalances(string path)
@@ -191,6 +231,9 @@ namespace DALNETEC.SubForms
 
                 customerBalances[acctNo].Add((serviceName, balance));
             }
+
+            // The customers of the company file open now
+            QuickBooksHelper.RefreshCustomerBalances();
 
             // Use a token to support cancelling progress
             var cancellationTokenSource = new CancellationTokenSource();
