@@ -275,7 +275,7 @@ public class FormRemapCusts : Form
 			int index = customerRow.Index;
 			dgvCustomers.DataSource = null;
 			customers.RemoveAt(index);
-			dgvCustomers.DataSource = customers;
+			dgvCustomers.DataSource = customers.ToList();
 			FormatCustomers();
 		}
 	}
