@@ -33,5 +33,18 @@ namespace DALNETEC.Tests
                 Assert.Equal(DateTime.Now.Year, form.Year);
             }
         }
+
+        // Accounts reports: the status filter shows where the month and year would be, they are hidden
+        [Fact]
+        public void StatusFilterTakesThePlaceOfMonthAndYear()
+        {
+            using (var form = new FormReportSort("Accounts", new List<string> { "ACCT_NO", "REV_FNAME" }, "ACCT_NO",
+                filterOptions: new List<string> { "Any", "Active", "Inactive" }))
+            {
+                form.Show();
+                Assert.True(form.Controls["ddFilter"].Visible);
+                Assert.False(form.Controls["ddMonth"].Visible || form.Controls["ddYear"].Visible);
+            }
+        }
     }
 }
