@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DALNETEC.Billing;
+using DALNETEC.SubForms;
+using Xunit;
+
+namespace DALNETEC.Tests
+{
+    // The Billing page's readings: CSV upload, manual entry, Verify & Edit, rollover, estimates, the bill cycle
+    public class ReadingsTests : IDisposable
+    {
+        readonly string dir = Path.Combine(TestData.Folder, Guid.NewGuid().ToString("N"));
+
+        public ReadingsTests()
+        {
+            TestData.FreshDatabase();
+            Directory.CreateDirectory(dir);
+            Setting("BillCycle", 3);
+            FormViewBillCycle.BilledCustomers = null;
+            // route 1: two active meters with history, one inactive; route 2: one active meter
+            Meter(1, "001", "1", "M1", "ACTIVE", 6, 1200, new DateTime(2025, 6, 15));
+            Meter(2, "002", "1", "M2", "ACTIVE", 4, 500, new DateTime(2025, 6, 15));
+            Meter(3, "003", "1", "M3", "INACTIVE", 6, 100, new DateTime(2025, 6, 15));
+            Meter(4, "004", "2", "M4", "ACTIVE", 6, 100, new DateTime(2025, 6, 15));
+        }
+
+        public void Dispose() => FormViewBillCycle.BilledCustomers = null;
+
+        static void Insert(string table, params (string Col, object Val)[] vals) =>
+            Assert.Null(DatabaseHelper.InsertRow(table, vals.ToDictionary(v => v.Col, v => v.Val)));
+
+        static void Meter(int pk, string acctNo, string route, string meterNo, string status, int dials, int read, DateTime date)
+        {
+            string servId = "S" + acctNo;
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", acctNo), ("LAST", "L" + acctNo), ("SERV_ID", servId));
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", servId), ("ACCT_NO", acctNo), ("ROUTE_NO", route), ("NUMBER", "1"), ("STREET", "MAIN"));
+            Insert(DbCfg.UtilityTbl, ("UTIL_PK", pk), ("SERV_ID", servId), ("ACCT_NO", acctNo), ("UTILITY", "1WATER"), ("RATE_CODE", "W1"),
+                ("SERV_STAT", status), ("METER_NO", meterNo), ("NO_OF_DIAL", dials));
+            Usage(acctNo, 400, read, date, "0625");
+        }
+
+        static void Usage(string acctNo, int usage, int read, DateTime date, string refNo, int? cycle = null) =>
+            Insert(DbCfg.UsageHistoryTbl, ("UTILITY", "1WATER"), ("SERV_ID", "S" + acctNo), ("ACCT_NO", acctNo), ("ACT_USAGE", usage),
+                ("CUR_READ", read), ("REF_NO", refNo), ("TRAN_DATE", date), ("CUR_DATE", date), ("BILL_CYCLE", (object)cycle ?? DBNull.Value));
+
+        // Properties.Settings is internal to the program
+        static void Setting(string name, int value)
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(FormBilling).Assembly
+                .GetType("DALNETEC.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings[name] = value;
+        }
+
+        static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+
+        static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+        static FormBilling Billing()
+        {
+            var form = new FormBilling();
+            form.CreateControl();
+            form.Show();
+            return form;
+        }
+
+        // What PromptUploadCsv does once a file is chosen
+        static MeterTable Upload(FormBilling form, string csv)
+        {
+            var dgv = Field<DataGridView>(form, "dgvUpload");
+            var meters = new MeterTable(ref dgv, MeterTable.InputType.Upload);
+            form.MeterData = meters;
+            meters.Table = (DataTable)Call(meters, "CsvToTable", csv);
+            DataTable table = meters.Table;
+            Call(meters, "LoadDgvFromMeterData", table);
+            Call(meters, "PadReadings");
+            return meters;
+        }
+
+        string Csv(params string[] lines)
+        {
+            string path = Path.Combine(dir, "readings.csv");
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        // Upload: only the configured columns are kept, each row is checked against the database
+        // and padded to its meter's dials; Dispose Errors leaves the good rows
+        [Fact]
+        public void UploadCsvChecksRowsPadsAndDisposesErrors()
+        {
+            using var form = Billing();
+            MeterTable meters = Upload(form, Csv("NAME,METER_NO,READING,DATE", "a,M1,0013,07/15/2025", "b,M2,04,07/15/2025",
+                "c,M1,0014,07/15/2025", "d,M9,1,07/15/2025", "e,M3,0002,07/15/2025", "f,,5,07/15/2025"));
+
+            Assert.Equal(new[] { "METER_NO", "READING", "DATE", "SERV_ID", "ROUTE_NO", "NO_OF_DIAL", "ERROR" },
+                meters.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "M1:001300:S001:", "M2:0400:S002:", "M1:001400:S001:DUPLICATE", "M9:1::METER NOT FOUND",
+                "M3:000200:S003:INACTIVE ACCOUNT", ":5::MISSING INFO" },
+                meters.Table.Rows.Cast<DataRow>().Select(r => $"{r["METER_NO"]}:{r["READING"]}:{r["SERV_ID"]}:{r["ERROR"]}"));
+            Assert.Equal(4, meters.ErrorCount);
+
+            meters.DisposeErrors();
+            Assert.Equal(new[] { "M1", "M2" }, meters.Table.Rows.Cast<DataRow>().Select(r => r["METER_NO"]));
+            Assert.Equal(0, meters.ErrorCount);
+        }
+
+        // Manual entry: a route's service IDs not yet entered; a submitted reading joins the table, a second for one ID is refused
+        [Fact]
+        public void ManualEntrySubmitsReadingsOfARoute()
+        {
+            using var form = Billing();
+            var dgv = Field<DataGridView>(form, "dgvUpload");
+            form.MeterData = new MeterTable(ref dgv, MeterTable.InputType.Manual);
+            form.MeterData.Load();
+
+            using var entry = new FormManualEntry(form.MeterData);
+            Call(entry, "FormManualEntry_Load", null, EventArgs.Empty);
+            var route = Field<ComboBox>(entry, "ddRoute");
+            route.SelectedItem = "1";
+            var servIds = Field<ComboBox>(entry, "ddServId");
+            Assert.Equal(new[] { "S001", "S002" }, servIds.Items.Cast<string>());
+
+            Field<Control>(entry, "txtReading").Text = "1350";
+            Field<Control>(entry, "txtDate").Text = "07/15/2025";
+            Assert.True((bool)Call(entry, "Submit"));
+            servIds.SelectedIndex = 1;
+            Assert.Equal("500", Field<Control>(entry, "txtPriorReading").Text);
+
+            Assert.Equal(new object[] { "M1", "1350", "07/15/2025", "S001", "1", "" },
+                form.MeterData.Table.Rows[0].ItemArray.Take(5).Append(form.MeterData.Table.Rows[0]["ERROR"].ToString()));
+        }
+
+        // Verify & Edit: readings matched to the routes' accounts with usage and flags; an edited usage gives the
+        // reading; a lower reading is an error that a rollover clears, posting the two ROLLOVER rows
+        [Fact]
+        public void VerifyEditShowsUsageEditsAndRollsOver()
+        {
+            using var form = Billing();
+            Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025", "M2,0400,07/15/2025"));
+
+            Call(form, "btnVerifyEdit_Click", null, EventArgs.Empty);
+            EditTable edit = form.EditData;
+            DataGridView dgv = edit.Dgv;
+            Assert.Equal(new[] { "001:100:PHYSICAL", "002:-100:ERROR" },
+                dgv.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["ACCT_NO"].Value}:{r.Cells["DIFF"].Value}:{r.Cells["FLAG"].Value}"));
+            Assert.Equal(1, edit.ErrorCount);
+            Assert.Contains(Directory.GetFiles(Path.Combine(Application.StartupPath, "Exports")), f => File.ReadAllText(f).Contains("M2,0400,07/15/2025,S002,1,4,"));
+
+            dgv.Rows[0].Cells["DIFF"].Value = "250";
+            Assert.Equal("1450", dgv.Rows[0].Cells["READING"].Value.ToString());
+            Assert.Equal("MODIFIED", dgv.Rows[0].Cells["FLAG"].Value);
+
+            dgv.CurrentCell = dgv.Rows[1].Cells["ACCT_NO"];
+            Call(form, "rolloverToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("PHYSICAL", dgv.Rows[1].Cells["FLAG"].Value);
+            Assert.Equal(0, edit.ErrorCount);
+            Assert.Equal(new[] { "500:9999", "0:-9500" }, DatabaseHelper.QueryData(
+                $"SELECT PRIOR_READ, CUR_READ FROM {DbCfg.UsageHistoryTbl} WHERE REF_NO = 'ROLLOVER' AND BILL_CYCLE = 3 ORDER BY TRAN_DATE")
+                .Rows.Cast<DataRow>().Select(r => $"{r[0]}:{r[1]}"));
+            Assert.Equal("9900", dgv.Rows[1].Cells["DIFF"].Value.ToString());
+
+            dgv.CurrentCell = dgv.Rows[0].Cells["ACCT_NO"];
+            Call(form, "removeRowToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "002" }, edit.Table.Rows.Cast<DataRow>().Select(r => r["ACCT_NO"]));
+        }
+
+        // Estimates: an unread row gets its prior reading plus its history's usage, scaled and padded, flagged ESTIMATE
+        [Fact]
+        public void EstimateMissingReadingFromHistory()
+        {
+            Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
+            Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
+            Usage("002", 0, 500, new DateTime(2025, 6, 20), "7", 3);     // billed this cycle, not read: unread row
+            Setting("EstimateYearLimit", 3);
+            Setting("EstimateAdjFactor", 0);
+            using var form = Billing();
+            Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025"));
+
+            Call(form, "btnVerifyEdit_Click", null, EventArgs.Empty);
+            DataGridViewRow unread = form.EditData.UnreadRows.Single();
+            Assert.Equal("UNREAD", unread.Cells["FLAG"].Value);
+            Assert.Equal("07/15/2025", form.UsageEstimator.DetectDate());
+            Assert.Equal(1000, form.UsageEstimator.GetEstimate("002"));
+            form.UsageEstimator.Adjust = Estimator.AdjustmentToFloat(-20);
+
+            form.UsageEstimator.EstimateAllMissing();
+            Assert.Equal(new[] { "1300", "800", "ESTIMATE" }, new[] { "READING", "DIFF", "FLAG" }.Select(c => unread.Cells[c].Value.ToString()));
+            Assert.Empty(form.EditData.UnreadRows);
+        }
+
+        // The route progress bar and a closed cycle: the Billing page opened with none open starts the next
+        [Fact]
+        public void CloseBillCycleThenBillingPageStartsTheNext()
+        {
+            Usage("001", 100, 1300, new DateTime(2025, 7, 15), "7", 3);
+            using (var form = Billing())
+            {
+                var bar = form.Controls.Find("pnlRouteProgressBar", false).Single();
+                Assert.Equal(new[] { UIConstants.RouteIncomplete, UIConstants.RouteNotStarted }, bar.Controls.Cast<Control>().Select(c => c.BackColor));
+                Assert.Equal(2, BillCycle.QueryMissingCount());
+            }
+
+            BillCycle.CloseBillCycle();
+            Assert.Equal(-1, BillCycle.GetCycle());
+            using (var form = Billing())
+                Assert.Equal("4", Field<Label>(form, "lblBillCycle").Text);
+        }
+    }
+}
