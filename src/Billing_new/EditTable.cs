@@ -331,6 +331,8 @@ public class EditTable
         {
             this.UnreadRows.Remove(row);
         }
+        else if (!wasErrorRow && row.Cells["FLAG"].Value.ToString() == "ERROR")
+            billingForm.UpdateErrorUI(++this.ErrorCount);
 
         DgvWatchChanges();
     }

@@ -166,9 +166,13 @@ namespace DALNETEC.Tests
                 .Rows.Cast<DataRow>().Select(r => $"{r[0]}:{r[1]}"));
             Assert.Equal("9900", dgv.Rows[1].Cells["DIFF"].Value.ToString());
 
+            // an edit that leaves a reading below the last is an error again, counted until its row is removed
+            dgv.Rows[0].Cells["READING"].Value = "001000";
+            Assert.Equal(("ERROR", 1), (dgv.Rows[0].Cells["FLAG"].Value, edit.ErrorCount));
             dgv.CurrentCell = dgv.Rows[0].Cells["ACCT_NO"];
             Call(form, "removeRowToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "002" }, edit.Table.Rows.Cast<DataRow>().Select(r => r["ACCT_NO"]));
+            Assert.Equal(0, edit.ErrorCount);
         }
 
         // Estimates: an unread row gets its prior reading plus its history's usage, scaled and padded, flagged ESTIMATE
