@@ -65,7 +65,6 @@ namespace DALNETEC.Tests
         static FormBilling Billing()
         {
             var form = new FormBilling();
-            form.CreateControl();
             form.Show();
             return form;
         }
@@ -111,7 +110,7 @@ namespace DALNETEC.Tests
             Assert.Equal(0, meters.ErrorCount);
         }
 
-        // Manual entry: a route's service IDs not yet entered; a submitted reading joins the table, a second for one ID is refused
+        // Manual entry: a route's service IDs not yet entered; a submitted reading joins the table; previous/next load the account
         [Fact]
         public void ManualEntrySubmitsReadingsOfARoute()
         {
@@ -130,8 +129,10 @@ namespace DALNETEC.Tests
             Field<Control>(entry, "txtReading").Text = "1350";
             Field<Control>(entry, "txtDate").Text = "07/15/2025";
             Assert.True((bool)Call(entry, "Submit"));
-            servIds.SelectedIndex = 1;
-            Assert.Equal("500", Field<Control>(entry, "txtPriorReading").Text);
+            Call(entry, "Next");
+            Assert.Equal(("S002", "500"), (servIds.Text, Field<Control>(entry, "txtPriorReading").Text));
+            Call(entry, "Prev");
+            Assert.Equal("S001", servIds.Text);
 
             Assert.Equal(new object[] { "M1", "1350", "07/15/2025", "S001", "1", "" },
                 form.MeterData.Table.Rows[0].ItemArray.Take(5).Append(form.MeterData.Table.Rows[0]["ERROR"].ToString()));
