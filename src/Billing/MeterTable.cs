@@ -111,11 +111,11 @@ namespace DALNETEC.Billing
                 !table.Columns.Contains(dateHdr)) return;
 
             Dgv.DataSource = table;
+            DgvFormat();
             Dgv.Columns[meterNoHdr].ReadOnly = true;
             Dgv.Columns[meterNoHdr].HeaderText = "Meter Number";
             Dgv.Columns[readingHdr].HeaderText = "New Reading";
             Dgv.Columns[dateHdr].HeaderText = "Date Read";
-            DgvFormat();
             ProcessData();
         }
 

@@ -104,6 +104,8 @@ namespace DALNETEC.Tests
                 "M3:000200:S003:INACTIVE ACCOUNT", ":5::MISSING INFO" },
                 meters.Table.Rows.Cast<DataRow>().Select(r => $"{r["METER_NO"]}:{r["READING"]}:{r["SERV_ID"]}:{r["ERROR"]}"));
             Assert.Equal(4, meters.ErrorCount);
+            Assert.Equal(("Meter Number", true, "Error"), (meters.Dgv.Columns["METER_NO"].HeaderText, meters.Dgv.Columns["METER_NO"].ReadOnly,
+                meters.Dgv.Columns["ERROR"].HeaderText));
 
             meters.DisposeErrors();
             Assert.Equal(new[] { "M1", "M2" }, meters.Table.Rows.Cast<DataRow>().Select(r => r["METER_NO"]));
