@@ -44,6 +44,7 @@ namespace DALNETEC
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
+            form.AutoScroll = true;
             page.Controls.Add(form);
             form.Show();
         }
