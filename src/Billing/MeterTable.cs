@@ -306,6 +306,7 @@ namespace DALNETEC.Billing
             Table.Columns.Add("ROUTE_NO");
             Table.Columns.Add("NO_OF_DIAL");
             Table.Columns.Add("ERROR");
+            Dgv.DataSource = null; Dgv.DataSource = Table;
 
             Dgv.Columns["SERV_ID"].HeaderText = "Service ID";
             Dgv.Columns["ROUTE_NO"].HeaderText = "Route #";

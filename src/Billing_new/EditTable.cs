@@ -111,6 +111,7 @@ public class EditTable
         this.Table.Columns.Add("FLAG");
         this.Table.Columns.Add("PREDICTED");
         this.Table.Columns.Add("DEMO");
+        Dgv.DataSource = null; Dgv.DataSource = Table;
 
         // Iterate every row to validate and calc usage/readings
         foreach (DataGridViewRow row in this.Dgv.Rows)
