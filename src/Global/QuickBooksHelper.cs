@@ -200,6 +200,7 @@ namespace DALNETEC
         public static void RefreshCustomerBalances()
         {
             customerBalances = null;
+            customerListIds = null;     // customers validated since are invoiced too
         }
         public static string BuildInvoiceXml(Customer customer, string refNo, List<(string itemName, string description, int qty, decimal amount)> lineItems, DateTime postDate, DateTime dueDate, bool forPrint = false, Service serviceLoc = null, decimal? prevBal = null)
         {
