@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DALNETEC;
+using DALNETEC.Helpers;
 using Xunit;
 
 namespace DALNETEC.Tests
@@ -121,6 +124,62 @@ namespace DALNETEC.Tests
 
             Assert.False(Bill(0, balance: 40m).HasPenalty);
             Assert.False(Bill(0, balance: 0m).HasPenalty);
+
+            // a flat 5.00 penalty broken down over the utilities' charges (water 20, sewer 15, improvements 10)
+            var qb = ConfigManager.Config.QuickBooks;
+            qb.FlatRatePenalty = qb.BreakdownPenalty = true;
+            try
+            {
+                Assert.Equal(new[] { "1WATER:2.22", "2SEWER:1.67", "4IMPROVEMENTS:1.11" },
+                    Bill(0, balance: 100m).Transactions.Where(t => t.TranCode == "PC").Select(t => $"{t.Utility.Code}:{t.Amount:F2}"));
+            }
+            finally { qb.FlatRatePenalty = qb.BreakdownPenalty = false; }
+        }
+
+        [Fact]
+        public void TestAllRatesPreviewsDemoBillsForEverySizeAndUsageWithoutPost()
+        {
+            foreach (string num in new[] { "03", "04", "05" })
+                Insert(DbCfg.RateAmountsTbl, Rate("W1", num, 30m, 0, 2000));
+            DatabaseHelper.RefreshRateTable();
+
+            using (FormSettings settings = new FormSettings())
+            {
+                settings.Show();
+                ((Button)settings.Controls.Find("btnTestRates", true).Single()).PerformClick();
+
+                FormPreviewBills preview = Application.OpenForms.OfType<FormPreviewBills>().Single();
+                DataTable bills = (DataTable)((DataGridView)preview.Controls.Find("dgvBills", true).Single()).DataSource;
+                Assert.Equal(7 * 13, bills.Rows.Count);     // W1 for 7 sizes and 13 usages
+                Assert.False(preview.Controls.Find("btnPost", true).Single().Visible);
+
+                // 3/4" at 5100 gal: water 25 + 15 + 0.70, sewer 15 + 12.40 (no 3/4" sewer rate), improvements 10
+                Assert.Equal(78.1m, Convert.ToDecimal(bills.Select("ACCT_NO = 'DEMO002000'").Single()["CHARGE"]));
+                Assert.NotEmpty(BillCycle.GetAccountTrans("DEMO002000"));
+
+                preview.Close();
+                Assert.Empty(BillCycle.TransTable.Rows);
+            }
+        }
+
+        [Fact]
+        public void PostFindsCustomersAddedToQuickBooksSinceTheLastLookup()
+        {
+            string company = Path.Combine(TestData.Folder, "company.xml");
+            string customer = "<Customer><Name>BROWN CARL {0}</Name><AccountNumber>{0}</AccountNumber></Customer>";
+            File.WriteAllText(company, $"<Company>{string.Format(customer, "0100100")}</Company>");
+            Environment.SetEnvironmentVariable("DALNETEC_QB", company);
+            try
+            {
+                QuickBooksHelper.RefreshCustomerBalances();
+                Assert.False(QuickBooksHelper.GetCustomerListIds().ContainsKey("0100300"));
+
+                // validated (added) after the first post; each post refreshes the balances
+                File.WriteAllText(company, $"<Company>{string.Format(customer, "0100100")}{string.Format(customer, "0100300")}</Company>");
+                QuickBooksHelper.RefreshCustomerBalances();
+                Assert.True(QuickBooksHelper.GetCustomerListIds().ContainsKey("0100300"));
+            }
+            finally { Environment.SetEnvironmentVariable("DALNETEC_QB", null); }
         }
 
         private static Invoice Bill(int usage, string size = "5/8", decimal? balance = null, int edus = 1) =>
