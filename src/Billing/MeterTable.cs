@@ -111,11 +111,11 @@ namespace DALNETEC.Billing
                 !table.Columns.Contains(dateHdr)) return;
 
             Dgv.DataSource = table;
+            DgvFormat();
             Dgv.Columns[meterNoHdr].ReadOnly = true;
             Dgv.Columns[meterNoHdr].HeaderText = "Meter Number";
             Dgv.Columns[readingHdr].HeaderText = "New Reading";
             Dgv.Columns[dateHdr].HeaderText = "Date Read";
-            DgvFormat();
             ProcessData();
         }
 
@@ -306,6 +306,7 @@ namespace DALNETEC.Billing
             Table.Columns.Add("ROUTE_NO");
             Table.Columns.Add("NO_OF_DIAL");
             Table.Columns.Add("ERROR");
+            Dgv.DataSource = null; Dgv.DataSource = Table;
 
             Dgv.Columns["SERV_ID"].HeaderText = "Service ID";
             Dgv.Columns["ROUTE_NO"].HeaderText = "Route #";

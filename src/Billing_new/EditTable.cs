@@ -111,6 +111,7 @@ public class EditTable
         this.Table.Columns.Add("FLAG");
         this.Table.Columns.Add("PREDICTED");
         this.Table.Columns.Add("DEMO");
+        Dgv.DataSource = null; Dgv.DataSource = Table;
 
         // Iterate every row to validate and calc usage/readings
         foreach (DataGridViewRow row in this.Dgv.Rows)
@@ -330,6 +331,8 @@ public class EditTable
         {
             this.UnreadRows.Remove(row);
         }
+        else if (!wasErrorRow && row.Cells["FLAG"].Value.ToString() == "ERROR")
+            billingForm.UpdateErrorUI(++this.ErrorCount);
 
         DgvWatchChanges();
     }
