@@ -91,6 +91,7 @@ namespace DALNETEC
             txtServNotes.Text = serv.Notes;
             txtHouseNumber.Text = serv.AddrNumber;
             txtStreet.Text = serv.AddrName;
+            txtSuffix.Text = serv.Suffix;
             writingFields = false;
         }
 
