@@ -443,6 +443,7 @@ namespace DALNETEC
 		private void lblBalance_Click(object sender, EventArgs e)
 		{
 			refresh = true;
+			QuickBooksHelper.RefreshCustomerBalances();
 			if (!QuickBooksHelper.IsQuickBooksReady())
 			{
 				MessageBox.Show("QuickBooks not open/ready!", "QuickBooks Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DALNETEC.SubForms;
+using Xunit;
+
+namespace DALNETEC.Tests
+{
+    // Accounts page (FormAccounts, FormAccountInfo, FormMeterInfo, FormMeterChangeout) over a seeded database
+    public class AccountsTests
+    {
+        public AccountsTests()
+        {
+            TestData.FreshDatabase();
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000010"), ("LAST", "DOE"), ("FIRST", "JOHN"), ("SERV_ID", "2001-0001"));
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", "2001-0001"), ("NUMBER", "12"), ("STREET", "OAK"), ("SUFFIX", "ST"), ("ROUTE_NO", "1"), ("ACCT_NO", "000010"));
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", "2001-0009"), ("NUMBER", "99"), ("STREET", "MAPLE"), ("ROUTE_NO", "2"));
+            string[] utils = { "1WATER", "2SEWER", "4IMPROVE", "5SEWIMP", "7OTHER" };
+            for (int i = 0; i < utils.Length; i++)
+                Insert(DbCfg.UtilityTbl, ("UTIL_PK", i + 1), ("SERV_ID", "2001-0001"), ("ACCT_NO", "000010"), ("UTILITY", utils[i]),
+                    ("RATE_CODE", "W1"), ("SERV_STAT", "ACTIVE"), ("METER_NO", i == 0 ? "M1" : null), ("NO_OF_MIN", 1), ("NO_OF_DIAL", 6));
+            Insert(DbCfg.UtilityTbl, ("UTIL_PK", 9), ("SERV_ID", "2001-0009"), ("UTILITY", "1WATER"), ("SERV_STAT", "ACTIVE"));
+            for (int m = 1; m <= 40; m++)
+                Insert(DbCfg.UsageHistoryTbl, ("UTILITY", "1WATER"), ("SERV_ID", "2001-0001"), ("ACCT_NO", "000010"), ("METER_NO", "M1"),
+                    ("PRIOR_READ", m * 100 - 100), ("CUR_READ", m * 100), ("REF_NO", m.ToString()), ("TRAN_DATE", new DateTime(2020, 1, 1).AddMonths(m)),
+                    ("CUR_DATE", new DateTime(2020, 1, 1).AddMonths(m)), ("PRIOR_DATE", new DateTime(2020, 1, 1).AddMonths(m - 1)));
+        }
+
+        static void Insert(string table, params (string Col, object Val)[] vals) =>
+            Assert.Null(DatabaseHelper.InsertRow(table, vals.ToDictionary(v => v.Col, v => v.Val)));
+
+        static string Cell(string sql) => DatabaseHelper.QueryData(sql).Rows[0][0].ToString();
+
+        static object Call(object obj, string method, params object[] args) =>
+            obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
+
+        static Control Ctl(Form form, string name) => (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public void AccountsListActiveOnesWithTheirLocationAndInactiveOnesWithout()
+        {
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000020"), ("LAST", "GONE"));
+            Assert.Equal(new[] { "000010" }, DatabaseHelper.QueryAccountsTable(true).Rows.Cast<System.Data.DataRow>().Select(r => r["ACCT_NO"].ToString()));
+            var inactive = DatabaseHelper.QueryAccountsTable(false);
+            Assert.Equal(new[] { "000020" }, inactive.Rows.Cast<System.Data.DataRow>().Select(r => r["ACCT_NO"].ToString()));
+        }
+
+        [Fact]
+        public void SelectedAccountShowsItsServiceUtilitiesAndThe36NewestUsages()
+        {
+            var acct = new Account("000010");
+            Assert.Equal("12 OAK", acct.GetService().ServiceAddr);
+            Assert.Equal("WATER", acct.GetUtilities().First().Name);
+            Assert.NotNull(acct.GetUtilities().First().Icon);
+            Assert.Equal(4000, acct.GetUtilities().First().CurRead);
+
+            var history = DatabaseHelper.QueryRecentUsage("000010", 36);
+            Assert.Equal(36, history.Rows.Count);
+            Assert.Equal("40", history.Rows[0]["REF_NO"].ToString());
+        }
+
+        [Fact]
+        public void AccountInfoKeepsTheSuffixAndSavesAccountAndLocation()
+        {
+            var acct = new Account("000010");
+            var form = new FormAccountInfo(acct);
+            Call(form, "InitForm");
+            Ctl(form, "txtStreet").Text = "ELM";
+            Ctl(form, "txtLast").Text = "DOE-SMITH";
+
+            Assert.True(acct.UpdateAccount((Dictionary<string, object>)Call(form, "GetAccountFields")));
+            Assert.True(acct.GetService().UpdateService((Dictionary<string, object>)Call(form, "GetServiceFields")));
+
+            Assert.Equal("DOE-SMITH", Cell($"SELECT LAST FROM {DbCfg.AccountsTbl} WHERE ACCT_NO = '000010'"));
+            Assert.Equal("ELM|ST", Cell($"SELECT STREET + '|' + SUFFIX FROM {DbCfg.ServiceTbl} WHERE SERV_ID = '2001-0001'"));
+        }
+
+        [Fact]
+        public void AccountInfoSaveUpdatesTheQuickBooksCustomer()
+        {
+            string qb = Path.Combine(TestData.Folder, "company.xml");
+            File.WriteAllText(qb, "<Company><Customer><ListID>80000001-1</ListID><EditSequence>1</EditSequence><Name>DOE JOHN 000010</Name>" +
+                "<FirstName>JOHN</FirstName><LastName>DOE</LastName><AccountNumber>000010</AccountNumber><Balance>0.00</Balance></Customer></Company>");
+            Environment.SetEnvironmentVariable("DALNETEC_QB", qb);
+            try
+            {
+                var acct = new Account("000010");
+                acct.UpdateAccount(new Dictionary<string, object> { { "LAST", "ROE" } });
+                Assert.True((bool)Call(new FormAccountInfo(acct), "UpdateQbCustomer", acct, "80000001-1"));
+                Assert.Equal("ROE", XDocument.Load(qb).Descendants("LastName").Single().Value);
+            }
+            finally { Environment.SetEnvironmentVariable("DALNETEC_QB", null); }
+        }
+
+        [Fact]
+        public void NotesAreSavedOnTheAccount()
+        {
+            Assert.True(DatabaseHelper.UpdateCell(DbCfg.AccountsTbl, "CUSTNOTE", "dog in yard", "ACCT_NO = '000010'"));
+            Assert.Equal("dog in yard", new Account("000010").Notes);
+        }
+
+        [Fact]
+        public void ConnectTakesOnlyAFreeLocationAndDisconnectFreesIt()
+        {
+            Assert.False(Service.IsServiceLocAvailable("2001-0001"));   // in use
+            Assert.False(Service.IsServiceLocAvailable("2001-0404"));   // no such location
+            Assert.True(Service.IsServiceLocAvailable("2001-0009"));
+
+            var acct = new Account("000010");
+            acct.DisconnectServiceLoc();
+            Assert.Null(acct.GetService());
+            Assert.True(Service.IsServiceLocAvailable("2001-0001"));
+            Assert.Equal("", Cell($"SELECT COALESCE(MAX(ACCT_NO), '') FROM {DbCfg.UtilityTbl} WHERE SERV_ID = '2001-0001'"));
+
+            acct.ConnectServiceLoc("2001-0009");
+            Assert.Equal("2001-0009", acct.GetService().ServiceId);
+            Assert.Equal("000010", acct.GetUtilities().Single().Parent.AcctNo);
+            Assert.Equal("2001-0009", Cell($"SELECT SERV_ID FROM {DbCfg.AccountsTbl} WHERE ACCT_NO = '000010'"));
+        }
+
+        [Fact]
+        public void ArchiveMovesTheAccountAndFreesItsLocation()
+        {
+            Assert.True(new Account("000010").Archive());
+            Assert.Equal("0", Cell($"SELECT COUNT(*) FROM {DbCfg.AccountsTbl}"));
+            Assert.Equal("DOE", Cell($"SELECT LAST FROM {DbCfg.ArchivedAccountsTbl} WHERE ACCT_NO = '000010'"));
+            Assert.True(Service.IsServiceLocAvailable("2001-0001"));
+        }
+
+        [Fact]
+        public void MeterInfoSavesTheUtilityAndEdusCopyToTheOtherUtilities()
+        {
+            var water = new Account("000010").GetUtilities().First();
+            Assert.True(water.UpdateUtility(new Dictionary<string, object> { { "RATE_CODE", "W2" }, { "SERV_STAT", "INACTIVE" }, { "NO_OF_DIAL", 5 } }));
+            foreach (Utility u in water.Parent.GetUtilities())
+                Assert.True(u.UpdateUtility(new Dictionary<string, object> { { "NO_OF_MIN", 3 } }));
+
+            var saved = new Utility("000010", "1WATER");
+            Assert.Equal(("W2", "INACTIVE", 5, 3), (saved.RateCode, saved.Status, saved.Dials, saved.Edus));
+            Assert.Equal("5", Cell($"SELECT COUNT(*) FROM {DbCfg.UtilityTbl} WHERE NO_OF_MIN = 3"));
+        }
+
+        [Fact]
+        public void ChangeoutPostsTheOldMetersFinalUsageAndStartsTheNewMeter()
+        {
+            var water = new Account("000010").GetUtilities().First();
+            var info = new FormMeterInfo(water);
+            var form = new FormMeterChangeout(water, info);
+            Call(form, "FormMeterChangeout_Load", form, EventArgs.Empty);
+            Assert.Equal("4000", Ctl(form, "txtPrevRead").Text);
+            Ctl(form, "txtCurrRead").Text = "5500";
+            Ctl(form, "txtMeterNo").Text = "M2";
+
+            Assert.True((bool)Call(form, "SaveChanges"));
+
+            var rows = DatabaseHelper.QueryData($"SELECT METER_NO, PRIOR_READ, CUR_READ FROM {DbCfg.UsageHistoryTbl} WHERE REF_NO = 'CHANGEOUT' ORDER BY TRAN_DATE");
+            Assert.Equal(new[] { "M1|4000|5500", "M2|0|-1500" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[0]}|{r[1]}|{r[2]}"));
+            Assert.Equal("M2", new Utility("000010", "1WATER").MeterNo);
+            Assert.Equal(1500, BillCycle.ChangeoutDict["M2"]);
+            BillCycle.ChangeoutDict.Remove("M2");
+        }
+
+        [Fact]
+        public void ServiceLocationEditSavesTheFields()
+        {
+            var form = new FormCreateService("2001-0009");
+            Call(form, "FormCreateService_Load", form, EventArgs.Empty);
+            Assert.Equal("MAPLE", Ctl(form, "txtStreet").Text);
+            Ctl(form, "txtSuffix").Text = "CT";
+            var serv = new Service("2001-0009");
+            Assert.True(serv.UpdateService((Dictionary<string, object>)Call(form, "GetServiceFields")));
+            Assert.Equal("99 MAPLE CT", Cell($"SELECT ADDR FROM {DbCfg.ServiceTbl} WHERE SERV_ID = '2001-0009'"));
+        }
+    }
+}
