@@ -403,6 +403,7 @@ namespace DALNETEC
             if (Owner is FormAccounts formAccounts)
             {
                 formAccounts.ReloadTable();
+                FormAccounts.RefreshSelectedAccount();
             }
         }
 
