@@ -192,10 +192,10 @@ namespace DALNETEC
             return rateTable;
         }
 
-        // Active accounts (cached)
+        // Active accounts, as they are now (Show Active after changes made while inactive ones were shown)
         public static DataTable GetAccountsTable()
         {
-            return accountsTable ?? QueryAccountsTable(true);
+            return QueryAccountsTable(true);
         }
 
         // Accounts with their service location (active), or without one (inactive: previous customers)

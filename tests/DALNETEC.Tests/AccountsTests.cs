@@ -47,6 +47,9 @@ namespace DALNETEC.Tests
             Assert.Equal(new[] { "000010" }, DatabaseHelper.QueryAccountsTable(true).Rows.Cast<System.Data.DataRow>().Select(r => r["ACCT_NO"].ToString()));
             var inactive = DatabaseHelper.QueryAccountsTable(false);
             Assert.Equal(new[] { "000020" }, inactive.Rows.Cast<System.Data.DataRow>().Select(r => r["ACCT_NO"].ToString()));
+
+            Account.ConnectServiceLocToAccount("2001-0009", "000020");      // while the inactive ones are shown
+            Assert.Equal(2, DatabaseHelper.GetAccountsTable().Rows.Count); // then Show Active
         }
 
         [Fact]
