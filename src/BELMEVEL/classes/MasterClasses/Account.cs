@@ -262,7 +262,7 @@ namespace DALNETEC
                             AddDate = colValue != null ? Convert.ToDateTime(colValue) : DateTime.Today;
                             break;
 
-                        case "NOTES":
+                        case "CUSTNOTE":
                             Notes = colValue?.ToString() ?? "";
                             break;
 
