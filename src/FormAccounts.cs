@@ -1756,6 +1756,7 @@ namespace DALNETEC
             this.ugvHistory.Name = "ugvHistory";
             this.ugvHistory.ReadOnly = true;
             this.ugvHistory.RowHeadersVisible = false;
+            this.ugvHistory.RowTemplate.Height = 28;
             this.ugvHistory.ScrollBars = ScrollBars.Vertical;
             this.ugvHistory.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.ugvHistory.Size = new Size(823, 282);

@@ -114,6 +114,8 @@ namespace DALNETEC
             {
                 DataTable dataTable = new DataTable();
                 adapter.Fill(dataTable);
+                if (dataTable.Columns.Contains(sort ?? ""))
+                    dataTable = new DataView(dataTable, "", $"[{sort}]", DataViewRowState.CurrentRows).ToTable();
 
                 // ✅ Flatten the table explicitly to the universal schema
                 List<ReportTemplate.UniversalRow> records = FlattenTable(dataTable);

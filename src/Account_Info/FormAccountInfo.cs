@@ -162,6 +162,7 @@ namespace DALNETEC
             lblServId.Text = "";
             txtLocationNo.Text = "";
             ddRoute.Text = "";
+            ddRoute.SelectedIndex = -1;
             txtServNotes.Text = "";
             txtSuffix.Text = "";
             txtHouseNumber.Text = "";

@@ -83,6 +83,22 @@ namespace DALNETEC.Tests
         }
 
         [Fact]
+        public void AccountInfoKeepsTheRouteAfterRemoveAndAddOfALocationOnTheSameRoute()
+        {
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", "2001-0002"), ("NUMBER", "14"), ("STREET", "OAK"), ("ROUTE_NO", "1"));
+            var acct = new Account("000010");
+            var form = new FormAccountInfo(acct);
+            Call(form, "InitForm");
+            Call(form, "btnRemoveService_Click", form, EventArgs.Empty);
+            Ctl(form, "txtLocationNo").Text = "2001-0002";
+            Call(form, "btnAddService_Click", form, EventArgs.Empty);
+
+            Assert.Equal("1", Ctl(form, "ddRoute").Text);
+            Assert.True(acct.GetService().UpdateService((Dictionary<string, object>)Call(form, "GetServiceFields")));
+            Assert.Equal("1", Cell($"SELECT ROUTE_NO FROM {DbCfg.ServiceTbl} WHERE SERV_ID = '2001-0002'"));
+        }
+
+        [Fact]
         public void AccountInfoSaveUpdatesTheQuickBooksCustomer()
         {
             string qb = Path.Combine(TestData.Folder, "company.xml");

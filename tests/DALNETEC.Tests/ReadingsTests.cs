@@ -140,6 +140,34 @@ namespace DALNETEC.Tests
                 form.MeterData.Table.Rows[0].ItemArray.Take(5).Append(form.MeterData.Table.Rows[0]["ERROR"].ToString()));
         }
 
+        // Add Manual Entry adds to the readings already in the grid, even fewer than three
+        [Fact]
+        public void AddManualEntryKeepsTheReadingsAlreadyEntered()
+        {
+            using var form = Billing();
+            var dgv = Field<DataGridView>(form, "dgvUpload");
+            form.MeterData = new MeterTable(ref dgv, MeterTable.InputType.Manual);
+            form.MeterData.Load();
+            form.MeterData.Table.Rows.Add("M1", "1350", "07/15/2025");
+            form.MeterData.Table.Rows.Add("M2", "0600", "07/15/2025");
+
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var entry = Application.OpenForms.OfType<FormManualEntry>().Single();
+                Field<ComboBox>(entry, "ddRoute").SelectedItem = "2";
+                Field<Control>(entry, "txtReading").Text = "150";
+                Field<Control>(entry, "txtDate").Text = "07/15/2025";
+                Assert.True((bool)Call(entry, "Submit"));
+                entry.Close();
+            };
+            timer.Start();
+            Call(form, "btnManualEntry_Click", form, EventArgs.Empty);
+
+            Assert.Equal(new[] { "M1", "M2", "M4" }, form.MeterData.Table.Rows.Cast<DataRow>().Select(r => r["METER_NO"]));
+        }
+
         // Verify & Edit: readings matched to the routes' accounts with usage and flags; an edited usage gives the
         // reading; a lower reading is an error that a rollover clears, posting the two ROLLOVER rows
         [Fact]

@@ -123,6 +123,20 @@ namespace DALNETEC.Tests
             finally { File.Delete(templates); }
         }
 
+        // A generic report's rows follow the sort chosen in FormReportSort, numbers as numbers
+        [Fact]
+        public void GenericReportRowsFollowTheChosenSort()
+        {
+            foreach (var (num, amt) in new[] { ("01", 15m), ("02", 4m), ("03", 5m) })
+                Assert.Null(DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, new Dictionary<string, object> { { "RATE_CODE", "X1" }, { "RATENUM", num }, { "RATEAMT", amt } }));
+            var template = new ReportTemplate("Rates", "SELECT RATEAMT, RATENUM FROM Rates WHERE RATE_CODE = 'X1' ORDER BY RATENUM DESC", new List<string> { "RATEAMT", "RATENUM" });
+
+            Doc().GenerateReport(template, "RATEAMT");
+            Assert.Equal(new[] { "02", "03", "01" }, Regex.Matches(Text("Rates.pdf"), @"RATENUM\|(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Doc().GenerateReport(template, "RATENUM");
+            Assert.Equal(new[] { "01", "02", "03" }, Regex.Matches(Text("Rates.pdf"), @"RATENUM\|(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+        }
+
         // A generic report whose query can't run fails before any PDF; without a report definition none is rendered
         [Fact]
         public void BadQueryOrMissingDefinitionFails()

@@ -113,10 +113,11 @@ namespace DALNETEC.Tests
                 string Row(int row, int col) => tests.GetControlFromPosition(col, row).Text;
 
                 Assert.Equal(("Account:Service Loc Relations", "1"), (Row(1, 0), Row(1, 1)));     // two accounts on one location
+                Assert.Equal(("Account:Utilities Relations < 1", "2"), (Row(6, 0), Row(6, 1)));   // neither has a utility
                 Assert.Equal(("Unused Accounts", "1"), (Row(11, 0), Row(11, 1)));
                 Assert.Equal(("Unused Rate Codes", "2"), (Row(14, 0), Row(14, 1)));
                 Assert.All(Enumerable.Range(1, 14), r => Assert.NotNull(((PictureBox)tests.GetControlFromPosition(2, r)).Image));
-                Assert.Equal("Total Errors: 1", Find<Label>(validate, "lblTotalErrors").Text);
+                Assert.Equal("Total Errors: 3", Find<Label>(validate, "lblTotalErrors").Text);
             }
         }
 

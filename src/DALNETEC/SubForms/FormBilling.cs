@@ -156,7 +156,7 @@ namespace DALNETEC
 
         private void btnManualEntry_Click(object sender, EventArgs e)
         {
-            if (MeterData!.Table.Rows.Count < 3)
+            if (MeterData!.Table.Columns.Count < 3)
             {
                 MeterData.DgvIgnoreChanges();
                 dgvUpload.DataSource = null;

@@ -203,8 +203,7 @@ namespace DALNETEC.SubForms
             // A Query that finds Accounts whose utility count matches the filter.
             string sql = $@"  SELECT a.ACCT_NO, COUNT(u.UTILITY) AS UtilityCount
                                 FROM {DbCfg.AccountsTbl} a
-                                LEFT JOIN {DbCfg.UtilityTbl} u ON a.ACCT_NO = u.ACCT_NO
-                                WHERE u.SERV_STAT = '{safeStatus}'
+                                LEFT JOIN {DbCfg.UtilityTbl} u ON a.ACCT_NO = u.ACCT_NO AND u.SERV_STAT = '{safeStatus}'
                                 GROUP BY a.ACCT_NO
                                 HAVING COUNT(u.UTILITY) {filter}
                                 ORDER BY UtilityCount ASC, a.ACCT_NO;";
