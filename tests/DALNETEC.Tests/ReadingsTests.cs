@@ -82,6 +82,14 @@ namespace DALNETEC.Tests
             return meters;
         }
 
+        // What Manual Entries does before its entry window opens
+        static void Manual(FormBilling form)
+        {
+            var dgv = Field<DataGridView>(form, "dgvUpload");
+            form.MeterData = new MeterTable(ref dgv, MeterTable.InputType.Manual);
+            form.MeterData.Load();
+        }
+
         string Csv(params string[] lines)
         {
             string path = Path.Combine(dir, "readings.csv");
@@ -117,9 +125,7 @@ namespace DALNETEC.Tests
         public void ManualEntrySubmitsReadingsOfARoute()
         {
             using var form = Billing();
-            var dgv = Field<DataGridView>(form, "dgvUpload");
-            form.MeterData = new MeterTable(ref dgv, MeterTable.InputType.Manual);
-            form.MeterData.Load();
+            Manual(form);
 
             using var entry = new FormManualEntry(form.MeterData);
             Call(entry, "FormManualEntry_Load", null, EventArgs.Empty);
@@ -145,9 +151,7 @@ namespace DALNETEC.Tests
         public void AddManualEntryKeepsTheReadingsAlreadyEntered()
         {
             using var form = Billing();
-            var dgv = Field<DataGridView>(form, "dgvUpload");
-            form.MeterData = new MeterTable(ref dgv, MeterTable.InputType.Manual);
-            form.MeterData.Load();
+            Manual(form);
             form.MeterData.Table.Rows.Add("M1", "1350", "07/15/2025");
             form.MeterData.Table.Rows.Add("M2", "0600", "07/15/2025");
 

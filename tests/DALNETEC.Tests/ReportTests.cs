@@ -131,10 +131,13 @@ namespace DALNETEC.Tests
                 Assert.Null(DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, new Dictionary<string, object> { { "RATE_CODE", "X1" }, { "RATENUM", num }, { "RATEAMT", amt } }));
             var template = new ReportTemplate("Rates", "SELECT RATEAMT, RATENUM FROM Rates WHERE RATE_CODE = 'X1' ORDER BY RATENUM DESC", new List<string> { "RATEAMT", "RATENUM" });
 
-            Doc().GenerateReport(template, "RATEAMT");
-            Assert.Equal(new[] { "02", "03", "01" }, Regex.Matches(Text("Rates.pdf"), @"RATENUM\|(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
-            Doc().GenerateReport(template, "RATENUM");
-            Assert.Equal(new[] { "01", "02", "03" }, Regex.Matches(Text("Rates.pdf"), @"RATENUM\|(\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            IEnumerable<string> Printed(string sort)
+            {
+                Doc().GenerateReport(template, sort);
+                return Regex.Matches(Text("Rates.pdf"), @"RATENUM\|(\d+)").Cast<Match>().Select(m => m.Groups[1].Value);
+            }
+            Assert.Equal(new[] { "02", "03", "01" }, Printed("RATEAMT"));
+            Assert.Equal(new[] { "01", "02", "03" }, Printed("RATENUM"));
         }
 
         // A generic report whose query can't run fails before any PDF; without a report definition none is rendered
