@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -255,19 +256,22 @@ namespace DALNETEC
             };
         }
 
-		// Update DVG using DataView filters
-		private void UpdateSearch(string filterValue, string columnName = null)
+		// Update DVG using DataView filters of every filter box; columnName is the box searched in (null for search all)
+		private void UpdateSearch(string columnName = null)
         {
 			this.Invoke((MethodInvoker)(() =>
 			{
-				// Set dgv row filter to user inputs
-				if (string.IsNullOrEmpty(filterValue)) accountView.RowFilter = "";
-				else
+				// Set dgv row filter to user inputs, a row must match the text of each box that holds one
+				var filters = new List<string>();
+				foreach (PlaceholderTextBox box in filterBoxes.Append(phtxtSearchAll))
 				{
-					if (!string.IsNullOrEmpty(columnName))
+					string boxColumn = box.Tag?.ToString(); // None for the search-all box
+					string filterValue = box.Text == box.Placeholder ? "" : Regex.Replace(box.Text.Trim(), @"[\[\]*%]", "[$0]"); // Brackets and wildcards match as typed
+					if (string.IsNullOrEmpty(filterValue)) continue;
+					if (!string.IsNullOrEmpty(boxColumn))
 					{										// Names first or last specifically filtered at the start of the string to avoid mix ups with accounts exactly matching input 
-						if (columnName.Equals("FIRST") || columnName.Equals("LAST")) accountView.RowFilter = $"[{columnName}] LIKE '{filterValue.Replace("'", "''")}%'";
-						else accountView.RowFilter = $"[{columnName}] LIKE '%{filterValue.Replace("'", "''")}%'"; // Otherwise, still use wild card for all inputs = default
+						if (boxColumn.Equals("FIRST") || boxColumn.Equals("LAST")) filters.Add($"[{boxColumn}] LIKE '{filterValue.Replace("'", "''")}%'");
+						else filters.Add($"[{boxColumn}] LIKE '%{filterValue.Replace("'", "''")}%'"); // Otherwise, still use wild card for all inputs = default
 					}
 					else
 					{ // Search all columns, generic
@@ -276,9 +280,11 @@ namespace DALNETEC
 						{
 							searchConditions.Add($"CONVERT([{col.ColumnName}], System.String) LIKE '%{filterValue.Replace("'", "''")}%'");
 						}
-						accountView.RowFilter = string.Join(" OR ", searchConditions);
+						filters.Add($"({string.Join(" OR ", searchConditions)})");
 					}
 				}
+				accountView.RowFilter = string.Join(" AND ", filters);
+				btnClearFilters.Visible = filters.Count > 0;
 				lblRecordCount.Text = $"{accountView.Count} Records";
 
 				if (dgvAccounts.Rows.Count > 0) // Refocus on the first line after the search is done and cell selection changed to the first line
@@ -295,7 +301,7 @@ namespace DALNETEC
         {
 			btnClearFilters.Visible = false;
 			dgvAccounts.Sort(dgvAccounts.Columns["ACCT_NO"], ListSortDirection.Ascending); // Organized by acct no on display
-            UpdateSearch("", null);
+            UpdateSearch(null);
         }
 
 		// Allows refresh of search manually to avoid line removal and cell change on data mod
@@ -323,7 +329,6 @@ namespace DALNETEC
 			{
 				btnClearFilters.Visible = true;
 				string columnName = searchBox.Tag?.ToString();
-                string filterValue = searchBox.Text.Trim();
                 dgvAccounts.Sort(dgvAccounts.Columns[columnName], ListSortDirection.Ascending); // Each search re-sorts & refocuses on first cell
 
 				// Cancel previous search first to avoid repeated calls potentially slowing UI performance
@@ -336,7 +341,7 @@ namespace DALNETEC
 				{
 					await Task.Delay(200, token);
 					if (token.IsCancellationRequested) return;
-					await Task.Run(() => UpdateSearch(filterValue, columnName), token);
+					await Task.Run(() => UpdateSearch(columnName), token);
 				}
 				catch (TaskCanceledException) { } // Silently ignore task cancellation
 				catch (Exception ex)
@@ -352,7 +357,6 @@ namespace DALNETEC
 			if (!clearingFilters && !phtxtSearchAll.IsLocked)
 			{
 				btnClearFilters.Visible = true;
-				string filterValue = phtxtSearchAll.Text.Trim();
 
 				// Cancel previous search first to avoid repeated calls potentially slowing UI performance
 				searchCancelTokenSource?.Cancel();
@@ -364,7 +368,7 @@ namespace DALNETEC
 				{ 
 					await Task.Delay(200, token);
 					if (token.IsCancellationRequested) return;
-					await Task.Run(() => UpdateSearch(filterValue), token);
+					await Task.Run(() => UpdateSearch(), token);
 				}
 				catch (TaskCanceledException) { } // Silently ignore task cancellation
 				catch (Exception ex)
@@ -772,7 +776,7 @@ namespace DALNETEC
 				foreach (string col in cols)
 				{
 					var column = dgvAccounts.Columns[col];
-					if (column != null && index < col.Length)
+					if (column != null && index < dgvAccounts.Columns.Count)
 						column.DisplayIndex = Array.IndexOf(cols, col); 
 					index++;
 				}
@@ -899,7 +903,9 @@ namespace DALNETEC
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(dgvAccounts.CurrentCell.Value.ToString());
+			string text = dgvAccounts.CurrentCell?.Value?.ToString();
+			if (string.IsNullOrEmpty(text)) Clipboard.Clear(); // The clipboard takes no empty text
+			else Clipboard.SetText(text);
 		}
 
 		// Clears all filters/lines present on the dgv and reloads table

@@ -17,6 +17,8 @@ public class PlaceholderTextBox : TextBox
         get => placeholder;
         set
         {
+            isLocked = true;
+            if (isPlaceholderActive) Text = string.Empty; // The old placeholder is no input
             placeholder = value;
             ShowPlaceholder();
         }

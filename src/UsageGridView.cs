@@ -38,6 +38,7 @@ public class UsageGridView : DataGridView
 
     private void UsageGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
+        if (e.RowIndex < 0) return; // Header cells have no row
         var row = this.Rows[e.RowIndex];
 
         if (row.Cells["REF_NO"].Value?.ToString() == "CHANGEOUT" || row.Cells["REF_NO"].Value?.ToString() == "ROLLOVER")

@@ -176,7 +176,7 @@ namespace DALNETEC
 
         private void EnsureReadValuesLoaded()
         {
-            if (readValuesLoaded || string.IsNullOrEmpty(Parent.ServiceId))
+            if (readValuesLoaded || string.IsNullOrEmpty(Parent?.ServiceId))
                 return;
 
             if (Name != "WATER" && Name != "SEWER") // only for metered utility

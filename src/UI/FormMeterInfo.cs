@@ -176,8 +176,6 @@ namespace DALNETEC
                 edusChanged = false;
                 Close();
             }
-            else
-                MessageBox.Show("Error updating account", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private bool SaveChanges()
@@ -208,6 +206,8 @@ namespace DALNETEC
             };
 
             bool success = utility.UpdateUtility(values);
+            if (!success)
+                MessageBox.Show("Error updating account", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             RefreshParentForms();
 

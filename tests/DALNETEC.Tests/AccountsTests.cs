@@ -40,6 +40,37 @@ namespace DALNETEC.Tests
 
         static Control Ctl(Form form, string name) => (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
+        // The Accounts page over the given accounts, with its filter boxes, as its Load makes it (without the QuickBooks check)
+        static FormAccounts AccountsPage(System.Data.DataTable accounts)
+        {
+            var form = new FormAccounts();
+            _ = form.Handle;
+            Call(form, "LoadTable", accounts, false);
+            Call(form, "InitializeFilterBoxes");
+            return form;
+        }
+
+        static string[] Shown(FormAccounts form) =>
+            ((DataGridView)Ctl(form, "dgvAccounts")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ACCT_NO"].Value.ToString()).ToArray();
+
+        // SaveChanges of the changeout, with the title of the message box it shows (closed at once), if any
+        static (bool, string) SaveChangeout(FormMeterChangeout form)
+        {
+            string title = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    title ??= box.Text;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { return ((bool)Call(form, "SaveChanges"), title); }
+            finally { timer.Stop(); }
+        }
+
         [Fact]
         public void AccountsListActiveOnesWithTheirLocationAndInactiveOnesWithout()
         {
@@ -60,10 +91,55 @@ namespace DALNETEC.Tests
             Assert.Equal("WATER", acct.GetUtilities().First().Name);
             Assert.NotNull(acct.GetUtilities().First().Icon);
             Assert.Equal(4000, acct.GetUtilities().First().CurRead);
+            Assert.Equal(0, new Utility("000404", "1WATER").CurRead);   // no such account: no reads
 
             var history = DatabaseHelper.QueryRecentUsage("000010", 36);
             Assert.Equal(36, history.Rows.Count);
             Assert.Equal("40", history.Rows[0]["REF_NO"].ToString());
+
+            var grid = new UsageGridView { DataSource = history };
+            Call(grid, "UsageGridView_CellFormatting", grid, new DataGridViewCellFormattingEventArgs(0, -1, "Ref #", typeof(string), new DataGridViewCellStyle()));
+        }
+
+        // Show Inactive: each filter box that holds text narrows the accounts; clearing one (Esc) keeps the others
+        [Fact]
+        public void AccountsMatchEveryFilterBoxThatHoldsText()
+        {
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000020"), ("LAST", "DOE"), ("FIRST", "JANE"));
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000030"), ("LAST", "SMITH"), ("FIRST", "JANE"));
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000040"), ("LAST", "DOE"), ("FIRST", "JOHN"));
+            using var form = AccountsPage(DatabaseHelper.QueryAccountsTable(false));
+            PlaceholderTextBox Box(string col) => (PlaceholderTextBox)form.Controls.Find("txtFilter_" + col, true).Single();
+            Box("LAST").IsLocked = Box("FIRST").IsLocked = true;   // typed, but filtered here rather than after the typing pause
+            Box("LAST").Text = "DOE";
+            Box("FIRST").Text = "JANE";
+            Call(form, "UpdateSearch", "FIRST");
+            Assert.Equal(new[] { "000020" }, Shown(form));
+
+            Call(form, "TxtFilter_KeyDown", Box("FIRST"), new KeyEventArgs(Keys.Escape));
+            Assert.Equal(new[] { "000020", "000040" }, Shown(form));
+        }
+
+        [Fact]
+        public void AccountsRestoreTheSavedColumnOrderAndCopyAnEmptyCell()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(FormAccounts).Assembly
+                .GetType("DALNETEC.Properties.Settings").GetProperty("Default").GetValue(null);
+            object saved = settings["ColumnOrder"];
+            try
+            {
+                using var form = AccountsPage(DatabaseHelper.GetAccountsTable());
+                var grid = (DataGridView)Ctl(form, "dgvAccounts");
+                var order = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).Where(n => n != "PARCEL").ToList();
+                order.Insert(6, "PARCEL");   // at a position no less than the length of its name
+                settings["ColumnOrder"] = string.Join(",", order);
+                Call(form, "RestoreColumnOrder");
+                Assert.Equal(order, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+
+                grid.CurrentCell = grid.Rows[0].Cells["MIDDLE"];   // empty
+                Call(form, "copyToolStripMenuItem_Click", form, EventArgs.Empty);
+            }
+            finally { settings["ColumnOrder"] = saved; }
         }
 
         [Fact]
@@ -146,7 +222,7 @@ namespace DALNETEC.Tests
         {
             Assert.True(new Account("000010").Archive());
             Assert.Equal("0", Cell($"SELECT COUNT(*) FROM {DbCfg.AccountsTbl}"));
-            Assert.Equal("DOE", Cell($"SELECT LAST FROM {DbCfg.ArchivedAccountsTbl} WHERE ACCT_NO = '000010'"));
+            Assert.Equal("DOE|2001-0001", Cell($"SELECT LAST + '|' + SERV_ID FROM {DbCfg.ArchivedAccountsTbl} WHERE ACCT_NO = '000010'"));
             Assert.True(Service.IsServiceLocAvailable("2001-0001"));
         }
 
@@ -181,6 +257,41 @@ namespace DALNETEC.Tests
             Assert.Equal("M2", new Utility("000010", "1WATER").MeterNo);
             Assert.Equal(1500, BillCycle.ChangeoutDict["M2"]);
             BillCycle.ChangeoutDict.Remove("M2");
+        }
+
+        [Fact]
+        public void ChangeoutRefusesAReadingOrADateThatIsNone()
+        {
+            var water = new Account("000010").GetUtilities().First();
+            var form = new FormMeterChangeout(water, new FormMeterInfo(water));
+            Call(form, "FormMeterChangeout_Load", form, EventArgs.Empty);
+            Ctl(form, "txtMeterNo").Text = "M2";
+            Ctl(form, "txtCurrRead").Text = "";
+            Assert.Equal((false, "Input Error"), SaveChangeout(form));
+
+            Ctl(form, "txtCurrRead").Text = "5500";
+            Ctl(form, "txtInstall").Text = "13/45/2025";
+            Assert.Equal((false, "Input Error"), SaveChangeout(form));
+
+            Assert.Equal("0", Cell($"SELECT COUNT(*) FROM {DbCfg.UsageHistoryTbl} WHERE REF_NO = 'CHANGEOUT'"));
+            Assert.Equal("M1", new Utility("000010", "1WATER").MeterNo);
+        }
+
+        [Fact]
+        public void ChangeoutOfAMeterWithoutReadingsPostsItsFinalRead()
+        {
+            Insert(DbCfg.AccountsTbl, ("ACCT_NO", "000020"), ("LAST", "ROE"));
+            Account.ConnectServiceLocToAccount("2001-0009", "000020");
+            var water = new Account("000020").GetUtilities().Single();
+            var form = new FormMeterChangeout(water, new FormMeterInfo(water));
+            Call(form, "FormMeterChangeout_Load", form, EventArgs.Empty);
+            Assert.Equal("0", Ctl(form, "txtPrevRead").Text);
+            Ctl(form, "txtCurrRead").Text = "150";
+            Ctl(form, "txtMeterNo").Text = "M9";
+
+            Assert.Equal((true, null), SaveChangeout(form));
+            Assert.Equal("0|150", Cell($"SELECT PRIOR_READ + '|' + CUR_READ FROM {DbCfg.UsageHistoryTbl} WHERE REF_NO = 'CHANGEOUT' ORDER BY TRAN_DATE"));
+            BillCycle.ChangeoutDict.Remove("M9");
         }
 
         [Fact]

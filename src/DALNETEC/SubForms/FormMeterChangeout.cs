@@ -42,7 +42,7 @@ namespace DALNETEC.SubForms
             txtPrevRead.Text = utility.CurRead.ToString(); // seems backwards, but since this is a change, prev is UTILITY.CURRENT_READ
             txtCurrRead.Text = utility.CurRead.ToString();
             txtNewRead.Text = 0.ToString();
-            txtPrevDate.Text = utility.CurDate?.ToString("MM/dd/yyyy");
+            txtPrevDate.Text = utility.CurDate?.ToString("MM/dd/yyyy") ?? ""; // no reading yet: no date
             txtCurrDate.Text = now;
             txtNewDate.Text = now;
         }
@@ -70,12 +70,15 @@ namespace DALNETEC.SubForms
                 changesMade = false; // reset
                 Close();
             }
-            else MessageBox.Show("Error changing meter", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private bool SaveChanges()
         {
-            int.TryParse(txtCurrRead.Text, out int newRead);
+            if (!int.TryParse(txtCurrRead.Text, out int newRead) || !int.TryParse(txtNewRead.Text, out _))
+            {
+                MessageBox.Show("Readings must be whole numbers", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             int.TryParse(txtPrevRead.Text, out int prevRead);
             int usage = newRead - prevRead;
 
@@ -87,7 +90,7 @@ namespace DALNETEC.SubForms
             }
 
             string query = $"SELECT COUNT(METER_NO) FROM {DbCfg.UtilityTbl} WHERE METER_NO = '{(txtMeterNo.Text ?? "").Replace("'", "''")}';";
-            if (DatabaseHelper.QueryRowCount(query) > 0)
+            if (!string.IsNullOrWhiteSpace(newMeterNo) && DatabaseHelper.QueryRowCount(query) > 0) // a blank meter # was confirmed above
             {
                 MessageBox.Show("Meter number already in use, please use another meter.", "Meter Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -96,6 +99,12 @@ namespace DALNETEC.SubForms
             if (!int.TryParse(txtDial.Text, out int dials))
             {
                 MessageBox.Show("Dials must be whole number", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (!DateTime.TryParse(txtCurrDate.Text, out _) || !DateTime.TryParse(txtNewDate.Text, out _) || !DateTime.TryParse(txtInstall.Text, out _))
+            {
+                MessageBox.Show("Dates must be valid dates", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -127,7 +136,7 @@ namespace DALNETEC.SubForms
             }
 
             // save changed parent info
-            BillCycle.ChangeoutDict.Add(newMeterNo, usage);
+            BillCycle.ChangeoutDict[newMeterNo] = usage;
 
             // update forms
             subForm.RefreshParentForms();
@@ -139,7 +148,7 @@ namespace DALNETEC.SubForms
         private Exception PostOldMeterUsage(int final, int prev)
         {
             DateTime.TryParse(txtCurrDate.Text, out DateTime currDate);
-            DateTime.TryParse(txtPrevDate.Text, out DateTime priorDate);
+            DateTime? priorDate = DateTime.TryParse(txtPrevDate.Text, out DateTime prior) ? prior : null; // none before the first reading
 
             Dictionary<string, object> rowVals = new Dictionary<string, object>()
             {

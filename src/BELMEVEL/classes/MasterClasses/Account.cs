@@ -402,8 +402,10 @@ namespace DALNETEC
                 DELETE FROM {DbCfg.AccountsTbl}
                 WHERE ACCT_NO = @param;";
 
+            if (DatabaseHelper.ExecuteQuery(query, acctNo) != null)
+                return false;
             DisconnectServiceLocFromAccount(acctNo);
-            return DatabaseHelper.ExecuteQuery(query, acctNo) == null;
+            return true;
 
         }
 
