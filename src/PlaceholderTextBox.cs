@@ -77,7 +77,7 @@ public class PlaceholderTextBox : TextBox
     public void ShowPlaceholder()
     {
         isLocked = true;
-        if (string.IsNullOrWhiteSpace(Text))
+        if (string.IsNullOrWhiteSpace(Text) || (isPlaceholderActive && Text == placeholder)) // the placeholder shown is no input
         {
             isPlaceholderActive = true;
             Text = placeholder;

@@ -118,6 +118,9 @@ namespace DALNETEC.Tests
 
             Call(form, "TxtFilter_KeyDown", Box("FIRST"), new KeyEventArgs(Keys.Escape));
             Assert.Equal(new[] { "000020", "000040" }, Shown(form));
+            Box("FIRST").ShowPlaceholder();                             // the box then loses the focus
+            Call(Box("FIRST"), "RemovePlaceholder", Box("FIRST"), EventArgs.Empty);   // and gets it back: empty for typing
+            Assert.Equal("", Box("FIRST").Text);
         }
 
         [Fact]
