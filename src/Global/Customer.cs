@@ -125,7 +125,6 @@ namespace DALNETEC
             unchecked
             {
                 int hash = 17;
-                hash = hash * 23 + (FullName?.GetHashCode() ?? 0);
                 hash = hash * 23 + (AcctNo?.GetHashCode() ?? 0);
                 return hash;
             }

@@ -636,7 +636,8 @@ namespace DALNETEC
             {
                 var ListID = custRet.SelectSingleNode("ListID")?.InnerText ?? "0";
                 var acctNo = custRet.SelectSingleNode("AccountNumber")?.InnerText ?? ""; //but we need their AccountNumber-->which is the DALNETEC customer.AcctNo<-- instead. Even names
-                result[acctNo] = ListID;
+                foreach (string acctId in acctNo.Split(','))
+                    result[acctId] = ListID;
             }
             customerListIds = result;
             return result;

@@ -129,7 +129,7 @@ public class QuickBooksConfig
             cfgItems.RemoveAll(s => string.IsNullOrWhiteSpace(s));
             return cfgItems;
         }
-        set => QbItems = value;
+        set { }
     }
 }
 

@@ -80,6 +80,7 @@ namespace DALNETEC.Tests
             Assert.Empty(DatabaseHelper.QueryAllCustomersFromRoutes(new List<int>()));
             var missing = QuickBooksHelper.GetMissingCustomers(DatabaseHelper.QueryAllCustomersFromRoutes(new List<int> { 1 }));
             Assert.Equal(new[] { "SMITH ANNA 1002" }, missing.Select(c => c.FullName));
+            Assert.Contains(new Customer("1002"), new HashSet<Customer>(missing));     // found by account number alone, hashed too
 
             foreach (DataRow row in DatabaseHelper.QueryAccountsInfo().Rows)
                 if (missing.Contains(new Customer(row["ACCT_NO"].ToString())))
@@ -116,9 +117,53 @@ namespace DALNETEC.Tests
             Assert.Null(QuickBooksHelper.BuildInvoiceXml(new Customer("1002"), "R1", new List<(string, string, int, decimal)>(), DateTime.Today, DateTime.Today));
         }
 
+        // A customer whose AccountNumber lists several accounts takes the invoices of each of them
+        [Fact]
+        public void InvoiceOfOneOfACustomersSeveralAccountsPosts()
+        {
+            WriteCompany(company, "<Customer><Name>SMITH ANNA</Name><AccountNumber>1002,1003</AccountNumber></Customer>");
+            QuickBooksHelper.RefreshCustomerBalances();
+            Assert.Null(Post("1003", QbCfg.WaterUsageItem, 5m, "InvoiceAddRs"));
+            Assert.Equal(5m, Customers()["1002,1003"].Balance);
+        }
+
         // Remap matches accounts by account number, then by first and last name; renaming onto a used name fails
         [Fact]
         public void RemapMatchesByAccountThenNameAndRenameRefusesUsedName()
+        {
+            var form = LoadRemap();
+            var table = (DataTable)Get(form, "table");
+            var linked = table.AsEnumerable().ToDictionary(r => r["D_ACCT"].ToString(), r => r["C_NAME"].ToString());
+            Assert.Equal(new Dictionary<string, string> { { "1001", "DOE JOHN 1001" }, { "1002", "Missing" }, { "1003", "BROWN B OLD" } }, linked);
+            Assert.Equal(new[] { "1003" }, ((List<DataRow>)Get(form, "toUpdate")).Select(r => r["D_ACCT"].ToString()));
+            Assert.Equal("Errors: 1", ((Label)Get(form, "lblErrorCount")).Text);
+
+            var (listId, editSeq) = QuickBooksHelper.GetCustomerIdentifiers("BROWN B OLD");
+            Account doe = new Account(DatabaseHelper.QueryAccountsInfo().Rows[0]);   // named DOE JOHN 1001
+            string error = QuickBooksHelper.ParseAndGetError(QuickBooksHelper.SendToQuickBooks(QuickBooksHelper.AccountToQbXmlUpdate(doe, listId, editSeq)), "CustomerModRs");
+            Assert.StartsWith("QuickBooks error: 3100", error);
+            Assert.Equal("BROWN B OLD", Customers()["77"].Name);
+        }
+
+        // Of QuickBooks customers without an account number, only the one matched by name leaves the unmapped list
+        [Fact]
+        public void RemapByNameLeavesOtherCustomersWithoutAccountNumberUnmapped()
+        {
+            WriteCompany(company, "<Customer><Name>ZED ZACK</Name><FirstName>ZACK</FirstName><LastName>ZED</LastName></Customer>" +
+                                  "<Customer><Name>Bob Brown</Name><FirstName>BOB</FirstName><LastName>BROWN</LastName></Customer>");
+            Assert.Equal(new[] { "ZED ZACK" }, ((List<Customer>)Get(LoadRemap(), "customers")).Select(c => c.FullName));
+        }
+
+        // With no accounts the form still loads, its table empty
+        [Fact]
+        public void RemapLoadsWithNoAccounts()
+        {
+            TestData.FreshDatabase();
+            Assert.Empty(((DataTable)Get(LoadRemap(), "table")).Rows);
+        }
+
+        // FormRemapCusts with its lists loaded as its constructor loads them
+        private static FormRemapCusts LoadRemap()
         {
             var form = (FormRemapCusts)FormatterServices.GetUninitializedObject(typeof(FormRemapCusts));
             GC.SuppressFinalize(form);   // its constructor asks a question in a MessageBox
@@ -130,18 +175,7 @@ namespace DALNETEC.Tests
             Set(form, "cbRenameFullNameOnly", new CheckBox());
             Call(form, "LoadDesiredCustomers");
             Call(form, "LoadCurrentCustomerNames");
-
-            table = (DataTable)Get(form, "table");
-            var linked = table.AsEnumerable().ToDictionary(r => r["D_ACCT"].ToString(), r => r["C_NAME"].ToString());
-            Assert.Equal(new Dictionary<string, string> { { "1001", "DOE JOHN 1001" }, { "1002", "Missing" }, { "1003", "BROWN B OLD" } }, linked);
-            Assert.Equal(new[] { "1003" }, ((List<DataRow>)Get(form, "toUpdate")).Select(r => r["D_ACCT"].ToString()));
-            Assert.Equal("Errors: 1", ((Label)Get(form, "lblErrorCount")).Text);
-
-            var (listId, editSeq) = QuickBooksHelper.GetCustomerIdentifiers("BROWN B OLD");
-            Account doe = new Account(DatabaseHelper.QueryAccountsInfo().Rows[0]);   // named DOE JOHN 1001
-            string error = QuickBooksHelper.ParseAndGetError(QuickBooksHelper.SendToQuickBooks(QuickBooksHelper.AccountToQbXmlUpdate(doe, listId, editSeq)), "CustomerModRs");
-            Assert.StartsWith("QuickBooks error: 3100", error);
-            Assert.Equal("BROWN B OLD", Customers()["77"].Name);
+            return form;
         }
 
         private static FieldInfo Field(string name) => typeof(FormRemapCusts).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);

@@ -77,7 +77,10 @@ public class FormRemapCusts : Form
 		{
 			table.Rows.Add(customer.AcctNo, customer.Last, customer.Middle, customer.First, customer.FullName, "Missing", "Missing", "Missing", "Missing", "Missing");
 		}
-		table = table.AsEnumerable().OrderBy((DataRow r) => r.Field<string>("D_NAME")).CopyToDataTable();
+		if (table.Rows.Count > 0)
+		{
+			table = table.AsEnumerable().OrderBy((DataRow r) => r.Field<string>("D_NAME")).CopyToDataTable();
+		}
 	}
 
 	private void LoadCurrentCustomerNames()
@@ -125,7 +128,7 @@ public class FormRemapCusts : Form
 				item["C_LAST"] = nameMatches[0].Last;
 				item["C_MIDDLE"] = nameMatches[0].Middle;
 				item["C_FIRST"] = nameMatches[0].First;
-				customers.Remove(nameMatches[0]);
+				customers.RemoveAll((Customer c) => ReferenceEquals(c, nameMatches[0]));
 				toUpdate.Add(item);
 			}
 			else if (nameMatches.Count > 1)
@@ -170,12 +173,13 @@ public class FormRemapCusts : Form
 			var (listId, editSequence) = QuickBooksHelper.GetCustomerIdentifiers(currentName);
 			if (string.IsNullOrEmpty(listId) || string.IsNullOrEmpty(editSequence))
 			{
+				failed.Add(item["C_NAME"].ToString());
 				continue;
 			}
 			string nameXml = ((!string.IsNullOrWhiteSpace(desiredName)) ? ("<Name>" + SecurityElement.Escape(desiredName) + "</Name>") : string.Empty);
-			string firstXml = "<FirstName>" + SecurityElement.Escape(item["D_FIRST"].ToString().Trim()) + "</FirstName>";
-			string middleXml = "<MiddleName>" + SecurityElement.Escape(item["D_MIDDLE"].ToString().Trim()) + "</MiddleName>";
-			string lastXml = "<LastName>" + SecurityElement.Escape(item["D_LAST"].ToString().Trim()) + "</LastName>";
+			string firstXml = (cbRenameFullNameOnly.Checked ? string.Empty : ("<FirstName>" + SecurityElement.Escape(item["D_FIRST"].ToString().Trim()) + "</FirstName>"));
+			string middleXml = (cbRenameFullNameOnly.Checked ? string.Empty : ("<MiddleName>" + SecurityElement.Escape(item["D_MIDDLE"].ToString().Trim()) + "</MiddleName>"));
+			string lastXml = (cbRenameFullNameOnly.Checked ? string.Empty : ("<LastName>" + SecurityElement.Escape(item["D_LAST"].ToString().Trim()) + "</LastName>"));
 			string acctXml = ((desiredAcct != null) ? ("<AccountNumber>" + SecurityElement.Escape(desiredAcct) + "</AccountNumber>") : string.Empty);
 			if (!string.IsNullOrEmpty(nameXml) || !string.IsNullOrEmpty(acctXml))
 			{
@@ -256,7 +260,7 @@ public class FormRemapCusts : Form
 
 	private void dgvCustomers_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
 	{
-		if (dgvMapped.SelectedCells.Count >= 1 && !dgvCustomers.SelectedCells[0].OwningRow.IsNewRow)
+		if (dgvMapped.SelectedCells.Count >= 1 && dgvCustomers.SelectedCells.Count >= 1 && !dgvCustomers.SelectedCells[0].OwningRow.IsNewRow)
 		{
 			DataGridViewRow mappedRow = dgvMapped.SelectedCells[0].OwningRow;
 			string linkedName = mappedRow.Cells["C_NAME"].Value.ToString().ToUpper();

@@ -263,6 +263,7 @@ namespace DALNETEC.SubForms
                 if (!QuickBooksHelper.GetCustomerListIds().ContainsKey(acctNo))
                 {
                     Console.WriteLine($"Skipping {acctNo} — no ListID.");
+                    errorCustomers.Add(acctNo);
                     pCount++;
                     continue;
                 }
@@ -284,11 +285,11 @@ namespace DALNETEC.SubForms
                 // Determine if this should be a credit memo instead
                 string qbxml;
 
-                if (invoiceLineItems.Any(li => li.Rate < 0))
+                if (invoiceLineItems.Sum(li => li.Rate) < 0)
                 {
                     // Flip signs for credits
                     var creditLineItems = invoiceLineItems
-                        .Select(li => (li.ItemFullName, li.Desc, li.Qty, Rate: Math.Abs(li.Rate)))
+                        .Select(li => (li.ItemFullName, li.Desc, li.Qty, Rate: -li.Rate))
                         .ToList();
 
                     qbxml = QuickBooksHelper.BuildCreditMemoXml(customer, refNumber, creditLineItems, invoiceDate);
@@ -303,6 +304,7 @@ namespace DALNETEC.SubForms
                 if (qbxml == null)
                 {
                     Console.WriteLine($"Build failed for {acctNo}.");
+                    errorCustomers.Add(acctNo);
                     continue;
                 }
 
@@ -311,7 +313,7 @@ namespace DALNETEC.SubForms
                 pForm.CurrentIndex = pCount;
 
                 // Send the request to QuickBooks
-                if (!QuickBooksHelper.TryAddSendingToQb(qbxml, invoiceLineItems.Any(li => li.Rate < 0) ? "CreditMemoAddRs" : "InvoiceAddRs"))
+                if (!QuickBooksHelper.TryAddSendingToQb(qbxml, invoiceLineItems.Sum(li => li.Rate) < 0 ? "CreditMemoAddRs" : "InvoiceAddRs"))
                 {
                     errorCustomers.Add(acctNo);
                 }
