@@ -26,7 +26,8 @@ public class CurrencyTextBox : TextBox
 
             base.OnKeyPress(e);
         }
-        else if (e.KeyChar == '.' && !this.Text.Contains("."))
+        else if (e.KeyChar == '.' && !this.Text.Contains(".") &&
+                 this.Text.Length - this.SelectionStart - this.SelectionLength <= 2)
         {
             base.OnKeyPress(e);
         }

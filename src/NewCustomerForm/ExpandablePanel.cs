@@ -63,7 +63,7 @@ public class ExpandablePanel : Panel
         {
             buttonText = value;
             if (toggleButton != null)
-                toggleButton.Text = buttonText;
+                toggleButton.Text = isExpanded ? buttonText + "▼" : buttonText + "►";
         }
     }
 

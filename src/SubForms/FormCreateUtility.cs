@@ -95,6 +95,8 @@ namespace DALNETEC.SubForms
         #region Insert Data into Supporting Tables
         private void btnAdd_Click( object sender , EventArgs e )
         {
+            // Look up the service ID as it is now; the Click runs before the MouseClick lookup.
+            ctrlAny_MouseClick( sender , null ) ;
             if ( string.IsNullOrWhiteSpace( servId ) )
             {
                 MessageBox.Show( "Invalid Service ID" , "Service Location Error" , 
@@ -133,7 +135,7 @@ namespace DALNETEC.SubForms
 
             // Validate reading.
             int read = 0 ;
-            if ( pnlMeterInfo.Enabled && !( int.TryParse( txtReading.Text , out read ) ) )
+            if ( txtReading.Enabled && !( int.TryParse( txtReading.Text , out read ) ) )
             {
                 MessageBox.Show( "Reading value must be whole number." , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Error ) ;
                 return ;
@@ -258,11 +260,12 @@ namespace DALNETEC.SubForms
         private void ddUtility_SelectedIndexChanged( object sender , EventArgs e )
         {
             // Disable fields not used by the selected utility type.
+            txtReading.Enabled = txtNotes.Enabled = txtReadSeq.Enabled = true ;
             if ( ddUtility.SelectedIndex != 0 )
             {
                 txtReading.Enabled = false ;
             }
-            if ( ddUtility.SelectedIndex == 3 || ddUtility.SelectedIndex == 4 )
+            if ( ddUtility.SelectedIndex == 2 || ddUtility.SelectedIndex == 3 )
             {
                 txtNotes.Enabled = false ;
                 txtReadSeq.Enabled = false ;

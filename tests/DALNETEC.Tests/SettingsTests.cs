@@ -152,6 +152,39 @@ namespace DALNETEC.Tests
                 + DatabaseHelper.QueryRowCount($"SELECT COUNT(*) FROM {DbCfg.UtilityTbl} WHERE SERV_ID IS NOT NULL"));
         }
 
+        // the filter box's text is matched as typed, brackets and wildcards included
+        [Fact]
+        public void ViewTableFilterMatchesBracketsAndWildcardsAsTyped()
+        {
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", "1995-0001"), ("STREET", "OAK AVE [REAR]"));
+            Insert(DbCfg.ServiceTbl, ("SERV_ID", "1995-0002"), ("STREET", "OAK AVE"));
+
+            using (var view = new FormViewTable(DbCfg.ServiceTbl, "SERV_ID", DbCfg.ArchivedServiceTbl))
+            {
+                view.Show();
+                Call(view, "ApplyFilter", "STREET", "[REAR]");
+                Assert.Equal("1", Find<Label>(view, "lblRecords").Text);
+                Call(view, "ApplyFilter", "STREET", "%");
+                Assert.Equal("0", Find<Label>(view, "lblRecords").Text);
+            }
+        }
+
+        // a non-water utility leaves out the reading; choosing water again takes one
+        [Fact]
+        public void CreateUtilityTakesAReadingAgainWhenWaterIsChosenBack()
+        {
+            using (var create = new FormCreateUtility())
+            {
+                create.Show();
+                Call(create, "btnHasMeter_Click", create, EventArgs.Empty);
+                var utility = Find<ComboBox>(create, "ddUtility");
+                utility.SelectedItem = "SEWER";
+                Assert.False(Find<TextBox>(create, "txtReading").Enabled);
+                utility.SelectedItem = "WATER";
+                Assert.True(Find<TextBox>(create, "txtReading").Enabled);
+            }
+        }
+
         [Fact]
         public void CreateUtilityLooksUpTheServiceAndAddsAMeteredUtilityWithItsFirstReading()
         {

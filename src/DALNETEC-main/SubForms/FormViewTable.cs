@@ -100,7 +100,8 @@ namespace DALNETEC.SubForms
             }
             else
             {
-                string safeValue = filterValue.Replace("'", "''");
+                // LIKE's wildcard and bracket characters are matched as themselves by putting them in brackets.
+                string safeValue = System.Text.RegularExpressions.Regex.Replace(filterValue, @"[\[\]*%]", "[$0]").Replace("'", "''");
                 table.DefaultView.RowFilter = $"Convert([{columnName}], 'System.String') LIKE '%{safeValue}%'";
             }
             lblRecords.Text = table.DefaultView.Count.ToString();
@@ -282,7 +283,7 @@ namespace DALNETEC.SubForms
             var rowIdx = (e.RowIndex + 1).ToString();
 
             var font = grid.RowHeadersDefaultCellStyle.Font;
-            var brush = new SolidBrush(grid.RowHeadersDefaultCellStyle.ForeColor);
+            using var brush = new SolidBrush(grid.RowHeadersDefaultCellStyle.ForeColor);
 
             var size = e.Graphics.MeasureString(rowIdx, font);
             float x = e.RowBounds.Left + (grid.RowHeadersWidth - size.Width) / 2f;
@@ -374,11 +375,6 @@ namespace DALNETEC.SubForms
 
                     setClauses.Add($"{colName} = @{colName}");
                     object value = cell.Value ?? DBNull.Value;
-
-                    if (value == DBNull.Value || value == null)
-                    {
-                        value = "";
-                    }
                     parameters.Add(new SqlParameter($"@{colName}", value));
                 }
 
