@@ -127,10 +127,10 @@ namespace DALNETEC.Helpers
                 {
                     string[] parts = line.Substring(1)  // Remove leading '-'
                                          .Trim()  // Clean whitespaces
-                                         .Split(new[] { ' ' }, 2);  // Split name-type pair
-                    if (parts.Length == 2)
+                                         .Split(' ');  // Split name-type pair (the type is the last part; a name may hold spaces)
+                    if (parts.Length >= 2)
                     {
-                        schema[currentTable].Add((parts[0], parts[1]));
+                        schema[currentTable].Add((string.Join(" ", parts, 0, parts.Length - 1), parts[parts.Length - 1]));
                     }
                 }
             }

@@ -115,16 +115,16 @@ namespace DALNETEC
             }
         }
 
-        // Copies the row to the archive table and deletes it from its table (as Account.ArchiveAccount does)
+        // Copies the row to the archive table and deletes it from its table (as Account.ArchiveAccount does), only once it is copied
         public static bool ArchiveRow(string table, string archiveTable, string keyCol, string keyVal)
         {
             string query = $@"  INSERT INTO {archiveTable}
                 SELECT * FROM {table}
-                WHERE {keyCol} = @param;
-                DELETE FROM {table}
+                WHERE {keyCol} = @param;";
+            string delete = $@"  DELETE FROM {table}
                 WHERE {keyCol} = @param;";
 
-            return ExecuteQuery(query, keyVal) == null;
+            return ExecuteQuery(query, keyVal) == null && ExecuteQuery(delete, keyVal) == null;
         }
 
         // The count a COUNT query returns

@@ -56,6 +56,20 @@ namespace DALNETEC.Tests
             Assert.Equal(new object[] { 4.25m, 2001, 10000 }, new[] { tier["RATEAMT"], tier["BEG_RANGE"], tier["END_RANGE"] });
         }
 
+        [Fact]
+        public void SavingRatesReportsAFailedDescriptionThoughALaterTierSaves()
+        {
+            using (var settings = new FormSettings())
+            {
+                settings.Show();
+                Find<ComboBox>(settings, "ddRate").SelectedItem = "W1";
+                Assert.Null(DatabaseHelper.ExecuteQuery($"DELETE FROM {DbCfg.RateCodesTbl} WHERE RATE_CODE = @param", "W1"));     // its description has nowhere to go
+                Find<ModernTextBox>(settings, "txtRate01").Text = "12.50";
+                Assert.NotNull(Call(settings, "SaveRateChanges"));
+            }
+            Assert.Equal(12.50m, Rate("W1", "01")["RATEAMT"]);
+        }
+
         [Theory]
         [InlineData("W3", true, "01", "True")]
         [InlineData("S3", false, "02", "False")]
@@ -97,6 +111,61 @@ namespace DALNETEC.Tests
             }
             Assert.Equal(8.75m, Rate(code, "03")["RATEAMT"]);
             Assert.Equal(0m, Rate(code == "W1" ? "S1" : "W1", "03")["RATEAMT"]);
+        }
+
+        [Fact]
+        public void SavingRatesThenSizeRatesKeepsTheMinimumTheyShare()
+        {
+            using (var settings = new FormSettings())
+            {
+                settings.Show();
+                object Save(string button, string method)     // as the Save button does: hidden, then the save
+                {
+                    Find<Control>(settings, button).Visible = false;
+                    return Call(settings, method);
+                }
+                Find<ComboBox>(settings, "ddRate").SelectedItem = "W1";
+                Find<ModernTextBox>(settings, "txtRate01").Text = "12.50";
+                Assert.Null(Save("btnSaveRate", "SaveRateChanges"));
+                Assert.Equal("12.50", Find<ModernTextBox>(settings, "txtSizeRateAmount01").Text);     // 5/8" meters: the same row
+
+                Find<ModernTextBox>(settings, "txtSizeRateAmount03").Text = "9.25";
+                Assert.Null(Save("btnSaveSizeRate", "SaveSizeRateChanges"));
+                Find<ModernTextBox>(settings, "txtSizeRateAmount01").Text = "13.00";
+                Assert.Null(Save("btnSaveSizeRate", "SaveSizeRateChanges"));
+                Find<ModernTextBox>(settings, "txtRateDesc").Text = "Residential";
+                Assert.Null(Save("btnSaveRate", "SaveRateChanges"));
+            }
+            Assert.Equal((13.00m, 9.25m), (Rate("W1", "01")["RATEAMT"], Rate("W1", "03")["RATEAMT"]));
+        }
+
+        [Fact]
+        public void SavingSizeRatesReportsAnEarlierSizesFailureThoughALaterOneSaves()
+        {
+            Assert.True(DatabaseHelper.UpdateCell(DbCfg.RateAmountsTbl, "RATEAMT", "8.75", "RATE_CODE = 'S1' AND RATENUM = '01'"));
+            Assert.Null(DatabaseHelper.ExecuteQuery($"CREATE UNIQUE INDEX OneAmountEach ON {DbCfg.RateAmountsTbl} (RATEAMT) WHERE RATEAMT > 0", null));     // no two rates of one amount
+            using (var settings = new FormSettings())
+            {
+                settings.Show();
+                Find<ModernTextBox>(settings, "txtSizeRateAmount01").Text = "8.75";     // 5/8" meters: refused, sewer has that amount
+                Find<ModernTextBox>(settings, "txtSizeRateAmount03").Text = "9.25";
+                Assert.NotNull(Call(settings, "SaveSizeRateChanges"));
+            }
+            Assert.Equal((0m, 9.25m), (Rate("W1", "01")["RATEAMT"], Rate("W1", "03")["RATEAMT"]));
+        }
+
+        [Fact]
+        public void SizeRatesShowASizeWithNoRateYetAsZero()
+        {
+            Assert.Null(DatabaseHelper.ExecuteQuery($"DELETE FROM {DbCfg.RateAmountsTbl} WHERE RATENUM = @param", "03"));     // no 1" rate, water or sewer
+            DatabaseHelper.RefreshRateTable();
+            using (var settings = new FormSettings())
+            {
+                settings.Show();
+                Assert.Equal("0.00", Find<ModernTextBox>(settings, "txtSizeRateAmount03").Text);
+                Find<RadioButton>(settings, "rbSewerSize").Checked = true;
+                Assert.Equal("0.00", Find<ModernTextBox>(settings, "txtSizeRateAmount03").Text);
+            }
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace DALNETEC.SubForms
             {
                 new List<object> { "Account:Service Loc Relations", QueryPolyAccounts(), false, "SERV_ID" },
                 new List<object> { "Service Loc:Account Relations", QueryPolyServiceLocs(), false, "ACCT_NO" },
-                new List<object> { "Utility:Service Loc Relations", QueryPolyUtilities(), false, "SERV_ID" },
+                new List<object> { "Utility:Service Loc Relations", QueryPolyUtilities(), false, "ACCT_NO" },
                 new List<object> { "Utility:Account Relations", QueryPolyUtilitiesAlt(), false, "SERV_ID" },
                 new List<object> { "Meter:Service Loc Relations", QueryPolyMeterNos(), false, "METER_NO" },
                 new List<object> { "Account:Utilities Relations < 1", QueryAccountsByUtilCount("< 1","ACTIVE"), false, "" },

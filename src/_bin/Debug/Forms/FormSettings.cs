@@ -130,8 +130,8 @@ namespace DALNETEC
                     if (newTxt.Name.Contains("Amount"))     // populate row with amount (if default name of "txtSizeRateAmount"
                     {
                         decimal.TryParse(ratesTable
-                            .Select($"RATE_CODE = 'W1' AND RATENUM = '{(i + 1).ToString("D2")}'")[0]
-                            ["RATEAMT"].ToString(), out decimal amt);
+                            .Select($"RATE_CODE = 'W1' AND RATENUM = '{(i + 1).ToString("D2")}'").FirstOrDefault()
+                            ?["RATEAMT"].ToString(), out decimal amt);
                         newTxt.Text = amt.ToString("F2");
                         newTxt.TextChanged += txtSizeRateAny_TextChanged;
                     }
@@ -157,8 +157,8 @@ namespace DALNETEC
                     if (!string.IsNullOrEmpty(txt.Text))
                     {
                         decimal.TryParse(ratesTable
-                            .Select($"RATE_CODE = '{mat}' AND RATENUM = '{lookupVal}'")[0]
-                            ["RATEAMT"].ToString(), out decimal amt);
+                            .Select($"RATE_CODE = '{mat}' AND RATENUM = '{lookupVal}'").FirstOrDefault()
+                            ?["RATEAMT"].ToString(), out decimal amt);
                         txt.Text = amt.ToString("F2");
                     }
                 }
@@ -256,13 +256,13 @@ namespace DALNETEC
                             // Determine if this row exists in database already (based solely on rate code and rate number), update if so, insert if not.
                             string selector = $"RATE_CODE = '{rateCode.Replace("'", "''")}' AND RATENUM = '{i}'";
                             if (DatabaseHelper.CheckExists($"SELECT RATE_CODE FROM {DbCfg.RateAmountsTbl} WHERE {selector}"))
-                                ex = DatabaseHelper.UpdateRow(DbCfg.RateAmountsTbl, tierVals, selector) ? null : new Exception();      // Update rate
+                                ex = (DatabaseHelper.UpdateRow(DbCfg.RateAmountsTbl, tierVals, selector) ? null : new Exception()) ?? ex;      // Update rate
                             else
                             {
                                 // Complete dictionary
                                 tierVals.Add("RATE_CODE", rateCode);
                                 tierVals.Add("RATENUM", i.ToString());
-                                ex = DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, tierVals);      // Insert rate
+                                ex = DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, tierVals) ?? ex;      // Insert rate
                             }
                         }
                     }
@@ -272,6 +272,11 @@ namespace DALNETEC
 
             if (syntaxErr || ex != null)
                 LoadRateData(rateCode);     // Overwrite potentially invalid data to ensure UI and database matches.
+            if (BillCfg.ExtraCharges == "SizedService" && !btnSaveSizeRate.Visible)
+            {
+                ReloadSizeRates();      // Size rate 01 is W1's and S1's minimum: show it as saved, so saving size rates won't write back the old one.
+                btnSaveSizeRate.Visible = false;
+            }
 
 
 
@@ -307,7 +312,7 @@ namespace DALNETEC
                             // Determine if this row exists in database already (based solely on rate code and rate number), update if so, insert if not.
                             string selector = $"RATE_CODE = '{mat}' AND RATENUM = '{i}'";
                             if (DatabaseHelper.CheckExists($"SELECT RATE_CODE FROM {DbCfg.RateAmountsTbl} WHERE {selector}"))
-                                ex = DatabaseHelper.UpdateRow(DbCfg.RateAmountsTbl, tierVals, selector) ? null : new Exception();      // Update rate
+                                ex = (DatabaseHelper.UpdateRow(DbCfg.RateAmountsTbl, tierVals, selector) ? null : new Exception()) ?? ex;      // Update rate
                             else
                             {
                                 // Complete dictionary
@@ -315,7 +320,7 @@ namespace DALNETEC
                                 tierVals.Add("RATENUM", i.ToString());
                                 tierVals.Add("BEG_RANGE", 0);
                                 tierVals.Add("END_RANGE", 2000);
-                                ex = DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, tierVals);      // Insert rate
+                                ex = DatabaseHelper.InsertRow(DbCfg.RateAmountsTbl, tierVals) ?? ex;      // Insert rate
                             }
                         }
                     }
@@ -325,6 +330,8 @@ namespace DALNETEC
 
             if (syntaxErr || ex != null)
                 ReloadSizeRates();     // Overwrite potentially invalid data to ensure UI and database matches.
+            if (ddRate.SelectedIndex > 0 && !btnSaveRate.Visible)
+                LoadRateData(ddRate.SelectedItem.ToString());     // W1's and S1's minimum is size rate 01: show it as saved, so saving the rate won't write back the old one.
 
 
 
@@ -382,7 +389,7 @@ namespace DALNETEC
 
             // Create 3 test dates, DT 25 of this month, 1st of next month, and 25th of next month
             DateTime dateNext = DateTime.Now;
-            dateNext = dateNext.AddMonths(1).AddDays(25 - dateNext.Day);
+            dateNext = dateNext.AddDays(25 - dateNext.Day).AddMonths(1);
             DateTime dateBeg = new DateTime(dateNext.Year, dateNext.Month, 1);
             DateTime[] dates = new DateTime[] { DateTime.Now, dateBeg, dateNext };
 
@@ -730,7 +737,7 @@ namespace DALNETEC
                 return;
             }
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
-                if (!e.KeyChar.Equals('.') && (sender as TextBox).Text.Length > 6)
+                if (!e.KeyChar.Equals('.'))
                     e.Handled = true;
         }
         #endregion
