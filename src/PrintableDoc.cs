@@ -23,7 +23,7 @@ namespace DALNETEC
         public static void Preview(string filePath, bool browser = false, bool landscape = false)
         {
             // ✅ Open in default browser
-            if (browser)
+            if (browser && !string.IsNullOrEmpty(filePath))
             {
                 Process.Start(new ProcessStartInfo
                 {
@@ -42,7 +42,7 @@ namespace DALNETEC
             using (var document = PdfiumViewer.PdfDocument.Load(filePath))
             {
                 // Create a form to host the viewer
-                var form = new Form
+                using var form = new Form
                 {
                     Text = "PDF Preview",
                     Width = 760,

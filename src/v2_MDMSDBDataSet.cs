@@ -111,7 +111,7 @@ namespace DALNETEC.v2_MDMSDBDataSetTableAdapters
     {
         public int Fill(v2_MDMSDBDataSet.UsageSummaryDataTable dataTable, string start, string end) => Fill(dataTable,
             $@"SELECT U.UTILITY, U.RATE_CODE, R.[DESC] AS Name, T.SIZE AS Size, COUNT(DISTINCT U.SERV_ID) AS SERVICES,
-                      SUM(CAST(U.ACT_USAGE AS INT)) AS ACT_USAGE, SUM(CAST(U.BILL_USAGE AS INT)) AS BILL_USAGE
+                      SUM(CAST(U.ACT_USAGE AS BIGINT)) AS ACT_USAGE, SUM(CAST(U.BILL_USAGE AS BIGINT)) AS BILL_USAGE
                FROM {DbCfg.UsageHistoryTbl} U
                LEFT JOIN {DbCfg.RateCodesTbl} R ON R.RATE_CODE = U.RATE_CODE
                LEFT JOIN {DbCfg.UtilityTbl} T ON T.SERV_ID = U.SERV_ID AND T.UTILITY = U.UTILITY
@@ -146,7 +146,7 @@ namespace DALNETEC.v2_MDMSDBDataSetTableAdapters
             if (months.Count == 0) { dataTable.Clear(); return 0; }
             return Fill(dataTable,
                 $@"SELECT M.MONTH_START, COUNT(DISTINCT U.SERV_ID) AS SERVICES,
-                          COALESCE(SUM(CAST(U.ACT_USAGE AS INT)), 0) AS ACT_USAGE, COALESCE(SUM(CAST(U.BILL_USAGE AS INT)), 0) AS BILL_USAGE
+                          COALESCE(SUM(CAST(U.ACT_USAGE AS BIGINT)), 0) AS ACT_USAGE, COALESCE(SUM(CAST(U.BILL_USAGE AS BIGINT)), 0) AS BILL_USAGE
                    FROM ({string.Join(" UNION ALL ", months)}) M
                    LEFT JOIN {DbCfg.UsageHistoryTbl} U ON U.UTILITY = '1WATER' AND U.CUR_DATE >= M.MONTH_START AND U.CUR_DATE < M.MONTH_END
                    GROUP BY M.MONTH_START
@@ -159,7 +159,7 @@ namespace DALNETEC.v2_MDMSDBDataSetTableAdapters
         public int Fill(v2_MDMSDBDataSet.AccountsDataTable dataTable) => Fill(dataTable,
             $@"SELECT A.ACCT_NO, A.REV_FNAME, A.ADDR1, A.ADDR2, A.CITY, A.STATE, A.ZIP,
                       A.H_PHONE, A.W_PHONE, A.C_PHONE, A.EMAIL, S.SERV_ID, S.ADDR, S.ROUTE_NO,
-                      CASE WHEN A.SERV_ID IS NULL THEN 'Inactive' ELSE 'Active' END AS STATUS
+                      CASE WHEN S.SERV_ID IS NULL THEN 'Inactive' ELSE 'Active' END AS STATUS
                FROM {DbCfg.AccountsTbl} A
                LEFT JOIN {DbCfg.ServiceTbl} S ON S.SERV_ID = A.SERV_ID AND S.ACCT_NO = A.ACCT_NO
                ORDER BY A.ACCT_NO");

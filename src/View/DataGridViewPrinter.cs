@@ -234,7 +234,7 @@ public class MyFontResolver : PdfSharp.Fonts.IFontResolver
     public PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
     {
         if (string.Equals(familyName, "Arial", StringComparison.OrdinalIgnoreCase))
-            return new PdfSharp.Fonts.FontResolverInfo("Arial#");
+            return new PdfSharp.Fonts.FontResolverInfo(isBold ? "Arial#Bold" : "Arial#");
         else
             return PdfSharp.Fonts.PlatformFontResolver.ResolveTypeface(familyName, isBold, isItalic);
     }
@@ -244,6 +244,9 @@ public class MyFontResolver : PdfSharp.Fonts.IFontResolver
         if (faceName == "Arial#")
             return File.ReadAllBytes(File.Exists(@"C:\Windows\Fonts\arial.ttf") ? @"C:\Windows\Fonts\arial.ttf"
                 : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"); // no Windows fonts here: DejaVu Sans
+        if (faceName == "Arial#Bold")
+            return File.ReadAllBytes(File.Exists(@"C:\Windows\Fonts\arialbd.ttf") ? @"C:\Windows\Fonts\arialbd.ttf"
+                : "/usr/share/fonts/truetype/dejavu/DejaVuSans-Bold.ttf");
 
         throw new InvalidOperationException("Font not found.");
     }

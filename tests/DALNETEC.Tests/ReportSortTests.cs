@@ -34,6 +34,26 @@ namespace DALNETEC.Tests
             }
         }
 
+        // A month box left with no item (cleared) keeps the dialog open for one to be picked, then it is accepted
+        [Fact]
+        public void ClearedMonthKeepsTheDialogOpenUntilOneIsPicked()
+        {
+            using (var form = new SortForm(true))
+            {
+                form.Show();
+                var month = (ComboBox)form.Controls["ddMonth"];
+                month.SelectedIndex = -1;
+                Assert.True(month.Focus());
+                Assert.True(form.PressEnter());
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+                month.SelectedItem = 5;
+                Assert.True(form.PressEnter());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(5, form.Month);
+            }
+        }
+
         // Accounts reports: the status filter shows where the month and year would be, they are hidden
         [Fact]
         public void StatusFilterTakesThePlaceOfMonthAndYear()

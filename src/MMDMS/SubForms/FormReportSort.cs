@@ -111,6 +111,11 @@ namespace DALNETEC.SubForms
             SelectedSort = ddSortOptions.SelectedItem?.ToString()!;
             SelectedFilter = ddFilterOptions.SelectedItem?.ToString();
 
+            ddYear.SelectedIndex = ddYear.FindStringExact(ddYear.Text);    // a year or month typed in the box is the item it names
+            ddMonth.SelectedIndex = ddMonth.FindStringExact(ddMonth.Text);
+            if (ddYear.SelectedItem == null || ddMonth.SelectedItem == null)
+                return; // none in the list (the box cleared): the dialog stays open for one to be picked
+
             var date = new DateTime(
                 (int)ddYear.SelectedItem,
                 (int)ddMonth.SelectedItem,
