@@ -70,6 +70,7 @@ namespace DALNETEC.SubForms
                 changesMade = false; // reset
                 Close();
             }
+            else MessageBox.Show("Error changing meter", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private bool SaveChanges()
