@@ -96,6 +96,7 @@ namespace DALNETEC
             if (missingCust == null) { return; }
             BillCycle.MissingInvoices = missingCust.Select(c => c.FullName).ToList();
             List<string> successful = BillCycle.SendInvoicesToQuickBooks();
+            if (successful == null) { return; }
             BillCycle.RemoveFailedFromTables(successful);
             BillCycle.PostUsageTable();
             BillCycle.PostTransTable();
@@ -116,6 +117,7 @@ namespace DALNETEC
             rtbNotes.Text = "";
             lblTotal.Text = "";
             lblName.Text = "";
+            lblRefNo.Text = "";
             txtPostDate.Text = "";
             txtDueDate.Text = "";
             dgvTransactions.DataSource = null;

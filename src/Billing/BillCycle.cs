@@ -310,6 +310,7 @@ namespace DALNETEC
                 }
                 catch(Exception ex)
                 {
+                    progressWin.Close();
                     MessageBox.Show($"Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     throw;
                 }

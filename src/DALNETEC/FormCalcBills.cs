@@ -5,6 +5,7 @@ namespace DALNETEC
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
 
@@ -54,9 +55,9 @@ namespace DALNETEC
 
         private void btnCalculate_Click(object sender, EventArgs e)
         {
-            if (!DateTime.TryParse(txtTranDate.Text, out DateTime tranDate)
-                || !DateTime.TryParse(txtPostDate.Text, out DateTime postDate)
-                || !DateTime.TryParse(txtDueDate.Text, out DateTime dueDate))
+            if (!DateTime.TryParseExact(txtTranDate.Text, "MM/dd/yyyy", null, DateTimeStyles.None, out DateTime tranDate)
+                || !DateTime.TryParseExact(txtPostDate.Text, "MM/dd/yyyy", null, DateTimeStyles.None, out DateTime postDate)
+                || !DateTime.TryParseExact(txtDueDate.Text, "MM/dd/yyyy", null, DateTimeStyles.None, out DateTime dueDate))
             {
                 MessageBox.Show("Invalid Date!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -234,6 +234,21 @@ namespace DALNETEC.Tests
             Assert.Empty(form.EditData.UnreadRows);
         }
 
+        // View Bill Cycle: a square for every route, however many there are
+        [Fact]
+        public void BillCycleProgressShowsEveryRoute()
+        {
+            for (int route = 3; route <= 10; route++)
+                Insert(DbCfg.ServiceTbl, ("SERV_ID", "R" + route), ("ROUTE_NO", route.ToString()));
+            using (var form = new FormViewBillCycle())
+            {
+                form.Show();
+                var bar = form.Controls.Find("pnlRouteProgressBar", false).Single();
+                Assert.Equal(10, bar.Controls.Count);
+                Assert.All(bar.Controls.Cast<Control>(), square => Assert.True(bar.ClientRectangle.Contains(square.Bounds), square.Controls[0].Text));
+            }
+        }
+
         // The route progress bar and a closed cycle: the Billing page opened with none open starts the next
         [Fact]
         public void CloseBillCycleThenBillingPageStartsTheNext()

@@ -60,6 +60,7 @@ namespace DALNETEC.SubForms
             billedCusts = DatabaseHelper.QueryBilledCustomersFromCycle(-1);
 
             ToolTip toolTip = new ToolTip();
+            form.Disposed += (s, e) => toolTip.Dispose();
             Panel rpb = new Panel();
             rpb.Location = pos;
             rpb.Name = "pnlRouteProgressBar";
@@ -67,6 +68,7 @@ namespace DALNETEC.SubForms
             
             int siz = 24;
             int spc = 2;
+            rpb.Size = new System.Drawing.Size(routes.Count * (siz + spc), siz);
             for (int i = 0; i < routes.Count; i++)
             { 
                 (int, int) status = GetRouteProgress(routes[i]);
