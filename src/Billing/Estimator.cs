@@ -33,6 +33,18 @@ namespace DALNETEC.Billing
             }
         }
 
+        /// <summary>
+        /// The date estimates are made for (else the detected read date, see <see cref="DetectDate"/>)
+        /// </summary>
+        public DateTime ReadDate
+        {
+            set
+            {
+                readDate = value;
+                estimates.Clear();
+            }
+        }
+
         public Estimator(FormBilling form)
         {
             billingForm = form;

@@ -5,6 +5,7 @@ namespace DALNETEC.Billing
     using System.Drawing;
     using System.IO;
     using System.Linq;
+    using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using DALNETEC.SubForms;
     using static DALNETEC.UIConstants;
@@ -143,10 +144,11 @@ namespace DALNETEC.Billing
             // wrong meter number handle
             void MarkError(Color highlight, string msg)
             {
+                if (string.IsNullOrEmpty(Dgv.Rows[i].Cells["ERROR"].Value?.ToString()))
+                    ErrorCount++;
                 Dgv.Rows[i].DefaultCellStyle.BackColor = highlight;
                 Dgv.Rows[i].Cells["ERROR"].Value = msg;
                 Dgv.Rows[i].ReadOnly = true;
-                ErrorCount++;
             }
 
             void AddData(string servId, string routeNo, string dialCount)
@@ -204,7 +206,7 @@ namespace DALNETEC.Billing
                 int dials = 0;
                 int.TryParse(row["NO_OF_DIAL"].ToString(), out dials);
 
-                if (reading.Length < dials) reading = reading.PadRight(dials, '0');
+                if (reading.Length < dials) reading = reading.PadLeft(dials, '0');
 
                 row["READING"] = reading;
             }
@@ -220,7 +222,7 @@ namespace DALNETEC.Billing
 
                 while ((line = sr.ReadLine()) != null)
                 {
-                    string[] fields = line.Split(',');
+                    string[] fields = Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)").Select(UnescapeCsv).ToArray();
 
                     if (isFirstLine)
                     {
@@ -281,6 +283,18 @@ namespace DALNETEC.Billing
             if (field.Contains(",") || field.Contains("\"") || field.Contains("\n"))
             {
                 return "\"" + field.Replace("\"", "\"\"") + "\"";
+            }
+            return field;
+        }
+
+        /// <summary>
+        /// Reads a field quoted by <see cref="EscapeCsv(string)"/> back with <see cref="CsvToTable(string)"/>
+        /// </summary>
+        private string UnescapeCsv(string field)
+        {
+            if (field.Length > 1 && field.StartsWith("\"") && field.EndsWith("\""))
+            {
+                return field.Substring(1, field.Length - 2).Replace("\"\"", "\"");
             }
             return field;
         }

@@ -96,9 +96,9 @@ public class EditTable
                 for (int i = 0; i < rowsToRemove.Count; i++)
                     Table.Rows.Remove(rowsToRemove[i]);
             }
-            for (int i = 0; i < rowsWithoutRead.Count; i++)
-                Table.Rows.Remove(rowsWithoutRead[i]);
         }
+        for (int i = 0; i < rowsWithoutRead.Count; i++)
+            Table.Rows.Remove(rowsWithoutRead[i]);
 
         // Apply to upload grid
         this.Dgv.DataSource = Table;
@@ -393,6 +393,9 @@ public class EditTable
         if (font == null)
             font = new Font(this.dgv.DefaultCellStyle.Font, FontStyle.Underline);
 
+        if (e.RowIndex < 0)
+            return;
+
         var row = Dgv.Rows[e.RowIndex];
         string colName = Dgv.Columns[e.ColumnIndex].Name;
 
@@ -451,5 +454,6 @@ public class EditTable
     public void Dispose()
     {
         this.DgvIgnoreChanges();
+        this.Dgv.CellFormatting -= dgv_CellFormatting;
     }
 }

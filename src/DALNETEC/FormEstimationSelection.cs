@@ -5,6 +5,7 @@ namespace DALNETEC
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
 
@@ -67,7 +68,7 @@ namespace DALNETEC
         {
             var nYears = int.Parse(Regex.Match(ddRange.Text, @"\d+").Value);
             DateTime readDate = DateTime.Now;
-            var hasReadDate = DateTime.TryParse(txtReadDate.Text, out readDate) && readDate.Year > 1995;
+            var hasReadDate = DateTime.TryParseExact(txtReadDate.Text, "MM/dd/yyyy", null, DateTimeStyles.None, out readDate) && readDate.Year > 1995;
             var adjRange = 50;
             var adjFactor = 0;
 
@@ -88,6 +89,8 @@ namespace DALNETEC
             SaveEstimatePrefs(ddRange.SelectedIndex + dropdownOffset, adjFactor);
 
             var floatConversion = Estimator.AdjustmentToFloat(adjFactor);
+            est.ReadDate = readDate;
+            est.Adjust = floatConversion;
 
             Close();
         }

@@ -97,19 +97,19 @@ namespace DALNETEC.Tests
             return path;
         }
 
-        // Upload: only the configured columns are kept, each row is checked against the database
-        // and padded to its meter's dials; Dispose Errors leaves the good rows
+        // Upload: only the configured columns are kept (a quoted field may hold a comma), each row is checked
+        // against the database and padded with leading zeros to its meter's dials; Dispose Errors leaves the good rows
         [Fact]
         public void UploadCsvChecksRowsPadsAndDisposesErrors()
         {
             using var form = Billing();
-            MeterTable meters = Upload(form, Csv("NAME,METER_NO,READING,DATE", "a,M1,0013,07/15/2025", "b,M2,04,07/15/2025",
+            MeterTable meters = Upload(form, Csv("NAME,METER_NO,READING,DATE", "\"DOE, A\",M1,0013,07/15/2025", "b,M2,04,07/15/2025",
                 "c,M1,0014,07/15/2025", "d,M9,1,07/15/2025", "e,M3,0002,07/15/2025", "f,,5,07/15/2025"));
 
             Assert.Equal(new[] { "METER_NO", "READING", "DATE", "SERV_ID", "ROUTE_NO", "NO_OF_DIAL", "ERROR" },
                 meters.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(new[] { "M1:001300:S001:", "M2:0400:S002:", "M1:001400:S001:DUPLICATE", "M9:1::METER NOT FOUND",
-                "M3:000200:S003:INACTIVE ACCOUNT", ":5::MISSING INFO" },
+            Assert.Equal(new[] { "M1:000013:S001:", "M2:0004:S002:", "M1:000014:S001:DUPLICATE", "M9:1::METER NOT FOUND",
+                "M3:000002:S003:INACTIVE ACCOUNT", ":5::MISSING INFO" },
                 meters.Table.Rows.Cast<DataRow>().Select(r => $"{r["METER_NO"]}:{r["READING"]}:{r["SERV_ID"]}:{r["ERROR"]}"));
             Assert.Equal(4, meters.ErrorCount);
             Assert.Equal(("Meter Number", true, "Error"), (meters.Dgv.Columns["METER_NO"].HeaderText, meters.Dgv.Columns["METER_NO"].ReadOnly,
@@ -210,19 +210,32 @@ namespace DALNETEC.Tests
             Assert.Equal(0, edit.ErrorCount);
         }
 
+        // Verify & Edit leaves out the route's accounts already billed this cycle that have no reading
+        [Fact]
+        public void VerifyEditLeavesOutAccountsBilledWithoutReading()
+        {
+            Usage("002", 0, 500, new DateTime(2025, 6, 20), "7", 3);
+            using var form = Billing();
+            Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025"));
+
+            Call(form, "btnVerifyEdit_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "001" }, form.EditData.Table.Rows.Cast<DataRow>().Select(r => r["ACCT_NO"]));
+            Assert.Empty(form.EditData.UnreadRows);
+        }
+
         // Estimates: an unread row gets its prior reading plus its history's usage, scaled and padded, flagged ESTIMATE
         [Fact]
         public void EstimateMissingReadingFromHistory()
         {
             Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
             Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
-            Usage("002", 0, 500, new DateTime(2025, 6, 20), "7", 3);     // billed this cycle, not read: unread row
             Setting("EstimateYearLimit", 3);
             Setting("EstimateAdjFactor", 0);
             using var form = Billing();
-            Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025"));
+            Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025", "M2,0600,07/15/2025"));
 
             Call(form, "btnVerifyEdit_Click", null, EventArgs.Empty);
+            form.EditData.Dgv.Rows[1].Cells["READING"].Value = "";     // reading cleared: unread row
             DataGridViewRow unread = form.EditData.UnreadRows.Single();
             Assert.Equal("UNREAD", unread.Cells["FLAG"].Value);
             Assert.Equal("07/15/2025", form.UsageEstimator.DetectDate());
@@ -232,6 +245,25 @@ namespace DALNETEC.Tests
             form.UsageEstimator.EstimateAllMissing();
             Assert.Equal(new[] { "1300", "800", "ESTIMATE" }, new[] { "READING", "DIFF", "FLAG" }.Select(c => unread.Cells[c].Value.ToString()));
             Assert.Empty(form.EditData.UnreadRows);
+        }
+
+        // Estimate Options' Calculate gives the read date and adjustment to the estimator
+        [Fact]
+        public void EstimateOptionsCalculateGivesReadDateAndAdjustment()
+        {
+            Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
+            Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
+            Setting("EstimateYearLimit", 4);
+            Setting("EstimateAdjFactor", 0);
+            using var form = Billing();
+            var est = new Estimator(form);
+
+            using var options = new FormEstimationSelection(true, est);
+            Call(options, "FormEstimationSelection_Load", null, EventArgs.Empty);
+            Field<MaskedTextBox>(options, "txtReadDate").Text = "07/15/2025";
+            Field<TextBox>(options, "txtAdjust").Text = "10";
+            Call(options, "btnCalculate_Click", null, EventArgs.Empty);
+            Assert.Equal(1100, est.GetEstimate("002"));
         }
 
         // The route progress bar and a closed cycle: the Billing page opened with none open starts the next

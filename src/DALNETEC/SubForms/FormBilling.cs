@@ -94,6 +94,8 @@ namespace DALNETEC
             Color[] colors = [UIConstants.ColorEstimated, UIConstants.ColorModified, UIConstants.ColorInaccurate, UIConstants.ColorZero];
 
             int size = 10;
+            while (pnlLegend.Controls.Count > 0)
+                pnlLegend.Controls[0].Dispose();
             for (int x = 0; x < 2; x++)
             {
                 for (int y = 0; y < 2; y++)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DALNETEC.SubForms
@@ -46,7 +47,7 @@ namespace DALNETEC.SubForms
             if (pnlRoutes.ErrorIfEmpty())
                 return;
 
-            if (!DateTime.TryParse(txtReadDate.Text, out DateTime readDate) || readDate.Year <= 1995)
+            if (!DateTime.TryParseExact(txtReadDate.Text, "MM/dd/yyyy", null, DateTimeStyles.None, out DateTime readDate) || readDate.Year <= 1995)
             {
                 MessageBox.Show("Invalid Read Date!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
