@@ -395,14 +395,14 @@ namespace DALNETEC
 
         public static bool ArchiveAccount(string acctNo)
         {
-            // Copies the account to the archive table, then deletes it from the accounts table
+            // Copies the account to the archive table, then deletes it from the accounts table once it is copied
             string query = $@"  INSERT INTO {DbCfg.ArchivedAccountsTbl}
                 SELECT * FROM {DbCfg.AccountsTbl}
-                WHERE ACCT_NO = @param;
-                DELETE FROM {DbCfg.AccountsTbl}
+                WHERE ACCT_NO = @param;";
+            string delete = $@"  DELETE FROM {DbCfg.AccountsTbl}
                 WHERE ACCT_NO = @param;";
 
-            if (DatabaseHelper.ExecuteQuery(query, acctNo) != null)
+            if (DatabaseHelper.ExecuteQuery(query, acctNo) != null || DatabaseHelper.ExecuteQuery(delete, acctNo) != null)
                 return false;
             DisconnectServiceLocFromAccount(acctNo);
             return true;
