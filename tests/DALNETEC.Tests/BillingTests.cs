@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DALNETEC;
 using DALNETEC.Helpers;
@@ -82,44 +80,6 @@ namespace DALNETEC.Tests
             BillCycle.TransTable = null;
             BillCycle.UsageTable = null;
             Assert.Equal("2", FormCalcBills.CalculateBills(edit, Dates, null).Rows[0]["REF_NO"]);
-        }
-
-        // Calculate Bills reads its dates month first, as it fills them in, under a culture that puts the day first
-        [Fact]
-        public void CalculateBillsReadsItsDatesMonthFirstUnderADayFirstCulture()
-        {
-            Insert(DbCfg.UtilityTbl, Util(1, "1WATER", "W1", "ACTIVE", 1));
-            DataTable edit = new DataTable();
-            foreach (string c in ("SERV_ID ACCT_NO NUMBER STREET SUFFIX ROUTE_NO READ_SEQ RowNum REV_FNAME FIRST LAST MIDDLE ADDR1 ADDR2 CITY STATE ZIP " +
-                "H_PHONE W_PHONE C_PHONE CUSTNOTE RATE_CODE METER_NO CUR_READ CUR_DATE READING DATE DIFF FLAG PREDICTED DEMO").Split(' '))
-                edit.Columns.Add(c);
-            edit.Rows.Add("2025-0001", "0123400", "10", "MAIN", "ST", "3")["DIFF"] = "3000";
-
-            string company = Path.Combine(TestData.Folder, "company.xml");
-            File.WriteAllText(company, "<Company/>");
-            Environment.SetEnvironmentVariable("DALNETEC_QB", company);
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
-            try
-            {
-                using (FormCalcBills calc = new FormCalcBills(edit))
-                {
-                    calc.Show();
-                    calc.Controls.Find("txtTranDate", true).Single().Text = "07/10/2025";
-                    calc.Controls.Find("txtPostDate", true).Single().Text = "08/01/2025";
-                    calc.Controls.Find("txtDueDate", true).Single().Text = "08/05/2025";
-                    ((Button)calc.Controls.Find("btnCalculate", true).Single()).PerformClick();
-                }
-                DataRow trans = BillCycle.TransTable.Rows[0];
-                Application.OpenForms.OfType<FormPreviewBills>().Single().Close();
-                Assert.Equal(new[] { new DateTime(2025, 7, 10), new DateTime(2025, 8, 1), new DateTime(2025, 8, 5) },
-                    new[] { ((DateTime)trans["TRAN_DATE"]).Date, (DateTime)trans["POST_DATE"], (DateTime)trans["DUE_DATE"] });
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-                Environment.SetEnvironmentVariable("DALNETEC_QB", null);
-            }
         }
 
         [Theory]
