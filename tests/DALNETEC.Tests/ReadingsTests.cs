@@ -48,6 +48,15 @@ namespace DALNETEC.Tests
             Insert(DbCfg.UsageHistoryTbl, ("UTILITY", "1WATER"), ("SERV_ID", "S" + acctNo), ("ACCT_NO", acctNo), ("ACT_USAGE", usage),
                 ("CUR_READ", read), ("REF_NO", refNo), ("TRAN_DATE", date), ("CUR_DATE", date), ("BILL_CYCLE", (object)cycle ?? DBNull.Value));
 
+        // Account 002's July usage of the two years before, with the estimate's year limit and no adjustment
+        static void JulyHistory(int yearLimit)
+        {
+            Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
+            Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
+            Setting("EstimateYearLimit", yearLimit);
+            Setting("EstimateAdjFactor", 0);
+        }
+
         // Properties.Settings is internal to the program
         static void Setting(string name, int value)
         {
@@ -227,10 +236,7 @@ namespace DALNETEC.Tests
         [Fact]
         public void EstimateMissingReadingFromHistory()
         {
-            Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
-            Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
-            Setting("EstimateYearLimit", 3);
-            Setting("EstimateAdjFactor", 0);
+            JulyHistory(3);
             using var form = Billing();
             Upload(form, Csv("METER_NO,READING,DATE", "M1,001300,07/15/2025", "M2,0600,07/15/2025"));
 
@@ -266,10 +272,7 @@ namespace DALNETEC.Tests
         [Fact]
         public void EstimateOptionsCalculateGivesReadDateAndAdjustment()
         {
-            Usage("002", 800, 0, new DateTime(2024, 7, 10), "0724");
-            Usage("002", 1200, 0, new DateTime(2023, 7, 20), "0723");
-            Setting("EstimateYearLimit", 4);
-            Setting("EstimateAdjFactor", 0);
+            JulyHistory(4);
             using var form = Billing();
             var est = new Estimator(form);
 
