@@ -30,9 +30,9 @@ namespace DALNETEC
         public string CellPhone { get; set; }
         public string Email { get; set; }
         public string Notes { get; set; }
-        public string CareOf { get; set; } // New CareOf attribute
-        public DateTime AddDate { get; set; } // New AddDate attribute
-        public string Category { get; set; } // New Category attribute
+        public string CareOf { get; set; }
+        public DateTime AddDate { get; set; }
+        public string Category { get; set; }
         
         // Account service location
         private Service service;
