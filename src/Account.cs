@@ -121,7 +121,7 @@ namespace DALNETEC
             if (service != null)
                 return service;
 
-            Service service1 = null;
+            Service loadedService = null;
             string query = $"SELECT * FROM {DbCfg.ServiceTbl} WHERE ACCT_NO = @AcctNo;";
 
             using (SqlConnection connection = new SqlConnection(DbCfg.ConnectionString))
@@ -136,14 +136,14 @@ namespace DALNETEC
                     {
                         while (reader.Read())
                         {
-                            service1 = new Service(reader);
+                            loadedService = new Service(reader);
                         }
                     }
                 }
             }
 
-            this.service = service1;
-            return service1;
+            this.service = loadedService;
+            return loadedService;
         }
 
         public void RefreshService()
@@ -157,7 +157,7 @@ namespace DALNETEC
             if (utilities != null)
                 return utilities;
 
-            List<Utility> utilities1 = new List<Utility>();
+            List<Utility> loadedUtilities = new List<Utility>();
 
             string query = $"SELECT {DbCfg.UtilityCols} FROM {DbCfg.UtilityTbl} WHERE ACCT_NO = @acctNo ORDER BY SERV_STAT, UTILITY";
 
@@ -173,14 +173,14 @@ namespace DALNETEC
                     {
                         while (reader.Read())
                         {
-                            utilities1.Add(new Utility(reader, GetService()));
+                            loadedUtilities.Add(new Utility(reader, GetService()));
                         }
                     }
                 }
             }
 
-            utilities = utilities1;
-            return utilities1;
+            utilities = loadedUtilities;
+            return loadedUtilities;
         }
 
 
