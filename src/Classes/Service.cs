@@ -56,7 +56,7 @@ namespace DALNETEC
             AddrName = addrName;
             Suffix = suffix;
         }
-        // ✅ Constructor that loads the service from the database by its id
+        // Constructor that loads the service from the database by its id
         public Service(string servId)
         {
             string query = $"SELECT * FROM {DbCfg.ServiceTbl} WHERE SERV_ID = @serv_id";
