@@ -151,7 +151,7 @@ namespace DALNETEC
                         case "RATE_CODE":
                             RateCode = val?.ToString() ?? ""; break;
                         case "SERV_STAT":
-                            Status = val?.ToString() ?? ""; ; break;
+                            Status = val?.ToString() ?? ""; break;
                         case "NOTES":
                             Note = val?.ToString() ?? ""; break;
                         case "READ_SEQ":
