@@ -9,13 +9,13 @@ namespace DALNETEC.SubForms
     {
         Utility utility;
         bool changesMade;
-        FormMeterInfo subForm;
+        FormMeterInfo meterInfoForm;
 
-        public FormMeterChangeout(Utility utility, FormMeterInfo subForm)
+        public FormMeterChangeout(Utility utility, FormMeterInfo meterInfoForm)
         {
             InitializeComponent();
             this.utility = utility;
-            this.subForm = subForm;
+            this.meterInfoForm = meterInfoForm;
         }
 
         string now = DateTime.Today.ToString("MM/dd/yyyy");
@@ -140,9 +140,9 @@ namespace DALNETEC.SubForms
             BillCycle.ChangeoutDict[newMeterNo] = usage;
 
             // update forms
-            subForm.RefreshParentForms();
-            subForm.LoadUI();
-            subForm.RefreshParentHistory();
+            meterInfoForm.RefreshParentForms();
+            meterInfoForm.LoadUI();
+            meterInfoForm.RefreshParentHistory();
             return true;
         }
 
