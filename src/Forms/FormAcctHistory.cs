@@ -83,9 +83,9 @@ namespace DALNETEC
                 pbStatus.Image = (util.Status.Equals("ACTIVE") ? Properties.Resources.icons8_status_32 : Properties.Resources.icons8_x_32);
                 pbService.Image = util.Icon;
                 panel.Visible = true;
-                foreach (var control in panel.Controls)
+                foreach (Control control in panel.Controls)
                 {
-                    ((Control)control).Visible = true;
+                    control.Visible = true;
                 }
                 
 
@@ -108,9 +108,9 @@ namespace DALNETEC
 
         private void ClearServices()
         {
-            foreach (var control in pnlUtilities.Controls)
+            foreach (Control control in pnlUtilities.Controls)
             {
-                ((Control)control).Visible = false;
+                control.Visible = false;
             }
             lblMeterNo1.Text = "";
             lblMeterNo2.Text = "";
