@@ -309,9 +309,9 @@ namespace DALNETEC
         {
 			if (phtxtSearchAll.Text != phtxtSearchAll.Placeholder) 
 			{ // Refresh search everything on reset to fix column refocus and account selection reset after data mod
-				string refresh = phtxtSearchAll.Text; // Store input
+				string searchText = phtxtSearchAll.Text; // Store input
 				phtxtSearchAll.Clear();
-				phtxtSearchAll.Text = refresh; // Restore input, store momentarily, clear & restore to avoid refocus on first line -> account inspect as much as possible 
+				phtxtSearchAll.Text = searchText; // Restore input, store momentarily, clear & restore to avoid refocus on first line -> account inspect as much as possible 
 			} 
 		}
 		#endregion
@@ -912,10 +912,10 @@ namespace DALNETEC
 		private void btnClearFilters_Click(object sender, EventArgs e)
 		{
 			clearingFilters = true;
-			foreach (var col in filterBoxes)
+			foreach (var filterBox in filterBoxes)
 			{
-				col.Clear();
-				col.ShowPlaceholder();
+				filterBox.Clear();
+				filterBox.ShowPlaceholder();
 			}
 			phtxtSearchAll.Clear();
 			phtxtSearchAll.ShowPlaceholder();
