@@ -217,7 +217,7 @@ namespace DALNETEC
         }
 
 		// Adjust position of placeholder filter boxes based on dgv column order and horizontal scroll
-		private void Adjust()
+		private void PositionFilterBoxes()
         {
 			pnlFilters.SuspendLayout();
             int position = dgvAccounts.RowHeadersVisible ? dgvAccounts.RowHeadersWidth : 0; // Starts with actual pixel width of row headers
@@ -252,7 +252,7 @@ namespace DALNETEC
             debounceTimer.Tick += (s, e) =>
             {
 				debounceTimer.Stop();
-                Adjust();
+                PositionFilterBoxes();
             };
         }
 
