@@ -443,29 +443,29 @@ namespace DALNETEC
                 string utility = drv["UTILITY"].ToString() == "SEWER" ? "2SEWER" : "1WATER";
                 Utility util = new Utility(drv["ACCT_NO"].ToString()!, utility);
 
-                DateTime.TryParse(drv["DATE"].ToString(), out DateTime priorDate);
-                DateTime.TryParse(drv["CUR_DATE"].ToString(), out DateTime readDate);
+                DateTime.TryParse(drv["DATE"].ToString(), out DateTime readDate);
+                DateTime.TryParse(drv["CUR_DATE"].ToString(), out DateTime priorDate);
                 int.TryParse(drv["CUR_READ"].ToString(), out int prev);
                 int dialsMinusOne = (int)Math.Pow(10, util.Dials) - 1;
-                int diff_inverse = (dialsMinusOne + 1 - prev) * -1;
+                int adjPrev = (dialsMinusOne + 1 - prev) * -1;
 
                 // post the maxed out bill of the day after the read date (the previous bill date)
                 // then record the rollover
-                Exception? result = this.PostMaxedUsage(util, priorDate, readDate, prev, dialsMinusOne);
+                Exception? result = this.PostMaxedUsage(util, readDate, priorDate, prev, dialsMinusOne);
                 if (result != null)
                 {
                     MessageBox.Show("Error: " + result.Message, "Rollover Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                result = this.PostRolledUsage(util, priorDate, readDate, diff_inverse);
+                result = this.PostRolledUsage(util, readDate, priorDate, adjPrev);
                 if (result != null)
                 {
                     MessageBox.Show("Error: " + result.Message, "Rollover Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                this.UpdateEditTable(drv, diff_inverse);
+                this.UpdateEditTable(drv, adjPrev);
             }
         }
 
