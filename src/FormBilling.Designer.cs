@@ -47,7 +47,7 @@ namespace DALNETEC
             this.dgvVerify = new System.Windows.Forms.DataGridView();
             this.pnlLegend = new System.Windows.Forms.Panel();
             this.pbDisplay = new System.Windows.Forms.PictureBox();
-            this.btnPrintRoutes1 = new ModernButton();
+            this.btnPrintRoutes = new ModernButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvUpload)).BeginInit();
             this.cmsTableFunctions.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvVerify)).BeginInit();
@@ -571,31 +571,31 @@ namespace DALNETEC
             this.pbDisplay.TabIndex = 5;
             this.pbDisplay.TabStop = false;
             // 
-            // btnPrintRoutes1
+            // btnPrintRoutes
             // 
-            this.btnPrintRoutes1.BackColor = System.Drawing.Color.White;
-            this.btnPrintRoutes1.BorderColor = System.Drawing.Color.Gainsboro;
-            this.btnPrintRoutes1.BorderRadius = 6;
-            this.btnPrintRoutes1.BorderThickness = 1.2F;
-            this.btnPrintRoutes1.ButtonImage = global::DALNETEC.Properties.Resources.icons8_pages_32;
-            this.btnPrintRoutes1.ButtonText = "Route Sheets";
-            this.btnPrintRoutes1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnPrintRoutes1.DefaultColor = System.Drawing.Color.White;
-            this.btnPrintRoutes1.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(132)))), ((int)(((byte)(255)))));
-            this.btnPrintRoutes1.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPrintRoutes1.ForeColor = System.Drawing.Color.Black;
-            this.btnPrintRoutes1.HoverColor = System.Drawing.Color.WhiteSmoke;
-            this.btnPrintRoutes1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnPrintRoutes1.ImagePaddingRight = 4;
-            this.btnPrintRoutes1.ImageSize = new System.Drawing.Size(32, 32);
-            this.btnPrintRoutes1.ImageTintColor = null;
-            this.btnPrintRoutes1.Location = new System.Drawing.Point(112, 94);
-            this.btnPrintRoutes1.ModernTextColor = System.Drawing.Color.Black;
-            this.btnPrintRoutes1.Name = "btnPrintRoutes1";
-            this.btnPrintRoutes1.Size = new System.Drawing.Size(167, 38);
-            this.btnPrintRoutes1.TabIndex = 0;
-            this.btnPrintRoutes1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnPrintRoutes1.Click += new System.EventHandler(this.btnPrintRoutes_Click);
+            this.btnPrintRoutes.BackColor = System.Drawing.Color.White;
+            this.btnPrintRoutes.BorderColor = System.Drawing.Color.Gainsboro;
+            this.btnPrintRoutes.BorderRadius = 6;
+            this.btnPrintRoutes.BorderThickness = 1.2F;
+            this.btnPrintRoutes.ButtonImage = global::DALNETEC.Properties.Resources.icons8_pages_32;
+            this.btnPrintRoutes.ButtonText = "Route Sheets";
+            this.btnPrintRoutes.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPrintRoutes.DefaultColor = System.Drawing.Color.White;
+            this.btnPrintRoutes.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(132)))), ((int)(((byte)(255)))));
+            this.btnPrintRoutes.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrintRoutes.ForeColor = System.Drawing.Color.Black;
+            this.btnPrintRoutes.HoverColor = System.Drawing.Color.WhiteSmoke;
+            this.btnPrintRoutes.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnPrintRoutes.ImagePaddingRight = 4;
+            this.btnPrintRoutes.ImageSize = new System.Drawing.Size(32, 32);
+            this.btnPrintRoutes.ImageTintColor = null;
+            this.btnPrintRoutes.Location = new System.Drawing.Point(112, 94);
+            this.btnPrintRoutes.ModernTextColor = System.Drawing.Color.Black;
+            this.btnPrintRoutes.Name = "btnPrintRoutes";
+            this.btnPrintRoutes.Size = new System.Drawing.Size(167, 38);
+            this.btnPrintRoutes.TabIndex = 0;
+            this.btnPrintRoutes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnPrintRoutes.Click += new System.EventHandler(this.btnPrintRoutes_Click);
             // 
             // FormBilling
             // 
@@ -614,7 +614,7 @@ namespace DALNETEC
             this.Controls.Add(this.dgvVerify);
             this.Controls.Add(this.pbDisplay);
             this.Controls.Add(this.dgvUpload);
-            this.Controls.Add(this.btnPrintRoutes1);
+            this.Controls.Add(this.btnPrintRoutes);
             this.Controls.Add(this.btnCalcBills);
             this.Controls.Add(this.btnDisposeErrors);
             this.Controls.Add(this.btnManualEntry);
@@ -648,7 +648,7 @@ namespace DALNETEC
         private System.Windows.Forms.RadioButton rbtnPhysical;
         private ModernButton btnClose;
         private ModernButton btnUpload;
-        private ModernButton btnPrintRoutes1;
+        private ModernButton btnPrintRoutes;
         private ModernButton btnVerifyEdit;
         private ModernButton btnCalcBills;
         private System.Windows.Forms.DataGridView dgvUpload;
