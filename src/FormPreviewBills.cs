@@ -95,18 +95,18 @@ namespace DALNETEC
             List<Customer> missingCust = CheckValidation();
             if (missingCust == null) { return; }
             BillCycle.MissingInvoices = missingCust.Select(c => c.FullName).ToList();
-            List<string> successful = BillCycle.SendInvoicesToQuickBooks();
-            if (successful == null) { return; }
-            BillCycle.RemoveFailedFromTables(successful);
+            List<string> failed = BillCycle.SendInvoicesToQuickBooks();
+            if (failed == null) { return; }
+            BillCycle.RemoveFailedFromTables(failed);
             BillCycle.PostUsageTable();
             BillCycle.PostTransTable();
-            if (successful.Count <= 0)
+            if (failed.Count <= 0)
             {
                 BillCycle.ClearTables();
             }
             if (Application.OpenForms["FormBilling"] is FormBilling formBilling)
             {
-                formBilling.RemoveSuccessfulFromTable(successful);
+                formBilling.RemoveSuccessfulFromTable(failed);
             }
             this.Close();
         }
