@@ -44,7 +44,7 @@ namespace DALNETEC
             this.lblCount = new System.Windows.Forms.Label();
             this.txtDueDate = new DALNETEC.ModernTextBox();
             this.txtPostDate = new DALNETEC.ModernTextBox();
-            this.btnOk = new DALNETEC.ModernButton();
+            this.btnCancel = new DALNETEC.ModernButton();
             this.btnPost = new DALNETEC.ModernButton();
             this.rtbNotes = new DALNETEC.ModernRichTextBox();
             this.btnHistory = new DALNETEC.ModernButton();
@@ -225,33 +225,33 @@ namespace DALNETEC
             this.txtPostDate.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtPostDate.TextValue = "01/01/2001";
             // 
-            // btnOk
+            // btnCancel
             // 
-            this.btnOk.BackColor = System.Drawing.SystemColors.Window;
-            this.btnOk.BorderColor = System.Drawing.Color.Gainsboro;
-            this.btnOk.BorderRadius = 6;
-            this.btnOk.BorderThickness = 1.2F;
-            this.btnOk.ButtonImage = null;
-            this.btnOk.ButtonText = "Cancel";
-            this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnOk.DefaultColor = System.Drawing.Color.White;
-            this.btnOk.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(132)))), ((int)(((byte)(255)))));
-            this.btnOk.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnOk.ForeColor = System.Drawing.Color.Black;
-            this.btnOk.HoverColor = System.Drawing.Color.WhiteSmoke;
-            this.btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnOk.ImagePaddingRight = 4;
-            this.btnOk.ImageSize = new System.Drawing.Size(32, 32);
-            this.btnOk.ImageTintColor = null;
-            this.btnOk.Location = new System.Drawing.Point(1234, 885);
-            this.btnOk.ModernTextColor = System.Drawing.Color.Black;
-            this.btnOk.Name = "btnOk";
-            this.btnOk.Size = new System.Drawing.Size(88, 34);
-            this.btnOk.TabIndex = 1005;
-            this.btnOk.TabStop = false;
-            this.btnOk.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.toolTip.SetToolTip(this.btnOk, "Go back to verify and edit");
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnCancel.BackColor = System.Drawing.SystemColors.Window;
+            this.btnCancel.BorderColor = System.Drawing.Color.Gainsboro;
+            this.btnCancel.BorderRadius = 6;
+            this.btnCancel.BorderThickness = 1.2F;
+            this.btnCancel.ButtonImage = null;
+            this.btnCancel.ButtonText = "Cancel";
+            this.btnCancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCancel.DefaultColor = System.Drawing.Color.White;
+            this.btnCancel.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(132)))), ((int)(((byte)(255)))));
+            this.btnCancel.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCancel.ForeColor = System.Drawing.Color.Black;
+            this.btnCancel.HoverColor = System.Drawing.Color.WhiteSmoke;
+            this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnCancel.ImagePaddingRight = 4;
+            this.btnCancel.ImageSize = new System.Drawing.Size(32, 32);
+            this.btnCancel.ImageTintColor = null;
+            this.btnCancel.Location = new System.Drawing.Point(1234, 885);
+            this.btnCancel.ModernTextColor = System.Drawing.Color.Black;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(88, 34);
+            this.btnCancel.TabIndex = 1005;
+            this.btnCancel.TabStop = false;
+            this.btnCancel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.toolTip.SetToolTip(this.btnCancel, "Go back to verify and edit");
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnPost
             // 
@@ -333,7 +333,7 @@ namespace DALNETEC
             this.ClientSize = new System.Drawing.Size(1335, 924);
             this.Controls.Add(this.txtDueDate);
             this.Controls.Add(this.txtPostDate);
-            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnPost);
             this.Controls.Add(this.rtbNotes);
             this.Controls.Add(this.btnHistory);
@@ -380,7 +380,7 @@ namespace DALNETEC
         private ModernButton btnHistory;
         private ModernRichTextBox rtbNotes;
         private ModernButton btnPost;
-        private ModernButton btnOk;
+        private ModernButton btnCancel;
         private ModernTextBox txtPostDate;
         private ModernTextBox txtDueDate;
     }

@@ -162,7 +162,7 @@ namespace DALNETEC
                 }
             return list;
         }
-        private void btnOk_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
