@@ -301,8 +301,8 @@ public class EditTable
 
         var row = Dgv.Rows[e.RowIndex];
 
-        bool wasErrorRow = row.Cells["FLAG"].Value.ToString() == "ERROR" ? true : false;
-        bool wasUnreadRow = row.Cells["FLAG"].Value.ToString() == "UNREAD" ? true : false;
+        bool wasErrorRow = row.Cells["FLAG"].Value.ToString() == "ERROR";
+        bool wasUnreadRow = row.Cells["FLAG"].Value.ToString() == "UNREAD";
         if (e.ColumnIndex == Dgv.Columns["READING"].Index) // If cell in right column
         {
             CalcUsage(row); // Convert inputted read to usage and display
