@@ -349,11 +349,11 @@ namespace DALNETEC
         public static HashSet<string> GetDupes(DataTable input)
         {
             // return just the "ACCT_NO" column from QueryData that were already invoiced
-            var countQuery = $"SELECT ACCT_NO FROM {DbCfg.UsageHistoryTbl} WHERE BILL_CYCLE = {GetCycle()} " +
+            var billedQuery = $"SELECT ACCT_NO FROM {DbCfg.UsageHistoryTbl} WHERE BILL_CYCLE = {GetCycle()} " +
                 $"AND REF_NO != 'CHANGEOUT' " +
                 $"AND REF_NO != 'ROLLOVER'";
 
-            var duplicates = QueryData(countQuery, "ACCT_NO");
+            var duplicates = QueryData(billedQuery, "ACCT_NO");
             
             HashSet<string> dupesInThisImport = [];
 
