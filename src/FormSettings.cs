@@ -146,7 +146,7 @@ namespace DALNETEC
         }
         private void ReloadSizeRates()
         {
-            string mat = rbWaterSize.Checked ? "W1" : "S1";
+            string rateCode = rbWaterSize.Checked ? "W1" : "S1";
 
             foreach(var c in pnlSizeRates.Controls)
             {
@@ -157,7 +157,7 @@ namespace DALNETEC
                     if (!string.IsNullOrEmpty(txt.Text))
                     {
                         decimal.TryParse(ratesTable
-                            .Select($"RATE_CODE = '{mat}' AND RATENUM = '{lookupVal}'").FirstOrDefault()
+                            .Select($"RATE_CODE = '{rateCode}' AND RATENUM = '{lookupVal}'").FirstOrDefault()
                             ?["RATEAMT"].ToString(), out decimal amt);
                         txt.Text = amt.ToString("F2");
                     }
@@ -284,7 +284,7 @@ namespace DALNETEC
         }
         private Exception SaveSizeRateChanges()
         {
-            string mat = rbWaterSize.Checked ? "W1" : "S1";
+            string rateCode = rbWaterSize.Checked ? "W1" : "S1";
             bool syntaxErr = false;
             Exception? ex = null;
 
@@ -310,13 +310,13 @@ namespace DALNETEC
                             };
 
                             // Determine if this row exists in database already (based solely on rate code and rate number), update if so, insert if not.
-                            string selector = $"RATE_CODE = '{mat}' AND RATENUM = '{i}'";
+                            string selector = $"RATE_CODE = '{rateCode}' AND RATENUM = '{i}'";
                             if (DatabaseHelper.CheckExists($"SELECT RATE_CODE FROM {DbCfg.RateAmountsTbl} WHERE {selector}"))
                                 ex = (DatabaseHelper.UpdateRow(DbCfg.RateAmountsTbl, tierVals, selector) ? null : new Exception()) ?? ex;      // Update rate
                             else
                             {
                                 // Complete dictionary
-                                tierVals.Add("RATE_CODE", mat);
+                                tierVals.Add("RATE_CODE", rateCode);
                                 tierVals.Add("RATENUM", i.ToString());
                                 tierVals.Add("BEG_RANGE", 0);
                                 tierVals.Add("END_RANGE", 2000);
@@ -349,19 +349,19 @@ namespace DALNETEC
                 { "BEG_RANGE", 0 },
                 { "END_RANGE", 0 }
             };
-            string? conn = rbWater.Checked ? "01" : "02";
-            string? mtrd = rbWater.Checked ? "True" : "False";
+            string? applies = rbWater.Checked ? "01" : "02";
+            string? metered = rbWater.Checked ? "True" : "False";
 
             var newRate = new Dictionary<string, object>()          // Initial rate code info
             {
                 { "RATE_CODE", rate },
                 { "DESC", "New Rate Code" },
                 { "RATETYPE", "" },
-                { "METERED", mtrd },
+                { "METERED", metered },
                 { "UNITS", "GAL" },
                 { "PEN_CODE", "" },
                 { "USGUTIL", "" },
-                { "APPLIES", conn }
+                { "APPLIES", applies }
             };
 
             Exception? ex = null;
@@ -781,21 +781,21 @@ namespace DALNETEC
         }
         private void accountToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormCreateAccount fremCreateAccount = new FormCreateAccount();
-            fremCreateAccount.Center(this);
-            fremCreateAccount.Show(this);
+            FormCreateAccount formCreateAccount = new FormCreateAccount();
+            formCreateAccount.Center(this);
+            formCreateAccount.Show(this);
         }
         private void serviceLocationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormCreateService fremCreateService = new FormCreateService();
-            fremCreateService.Center(this);
-            fremCreateService.Show(this);
+            FormCreateService formCreateService = new FormCreateService();
+            formCreateService.Center(this);
+            formCreateService.Show(this);
         }
         private void utilityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormCreateUtility fremCreateUtility = new FormCreateUtility();
-            fremCreateUtility.Center(this);
-            fremCreateUtility.Show(this);
+            FormCreateUtility formCreateUtility = new FormCreateUtility();
+            formCreateUtility.Center(this);
+            formCreateUtility.Show(this);
         }
         private void btnSaveRate_VisibleChanged(object sender, EventArgs e)
             => btnTestRates.Enabled = !btnSaveRate.Visible;     // disable when showed
