@@ -31,7 +31,6 @@ namespace DALNETEC
         {
             btnRemoveRate.Visible = false;
             btnSaveRate.Visible = false;
-            btnSaveRate.Visible = false;
             LoadReportsMenu();
             PopulateRateDropdown();
             DisableRateBoxes();
