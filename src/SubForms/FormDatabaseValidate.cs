@@ -58,7 +58,7 @@ namespace DALNETEC.SubForms
 
                 // Row Label Name
                 var lblName = new Label();
-                lblName.Text = ((List<object>)arrTests[i])[0].ToString(); 
+                lblName.Text = arrTests[i][0].ToString(); 
                 lblName.Dock = DockStyle.Fill;
                 lblName.TextAlign = ContentAlignment.MiddleLeft;
                 lblName.Click += ctrlAny_Click;
@@ -80,11 +80,11 @@ namespace DALNETEC.SubForms
 
                 // Create the Test for this row
                 Test thisTest = new Test(
-                    results: (DataTable)((List<object>)arrTests[i])[1],
+                    results: (DataTable)arrTests[i][1],
                     errorLabel: lblErrors,
                     status: imgStatus,
-                    isWarning: (bool)((List<object>)arrTests[i])[2],
-                    groupBy: ((List<object>)arrTests[i])[3].ToString()
+                    isWarning: (bool)arrTests[i][2],
+                    groupBy: arrTests[i][3].ToString()
                 );
 
                 // Add the Test object to the tests list
