@@ -71,7 +71,7 @@ namespace DALNETEC.SubForms
             {
                 _ = ddRate.Items.Add( rate ) ;
             }
-            _ = ddRate.SelectedIndex = ddRate.Items.IndexOf("W1") ;
+            ddRate.SelectedIndex = ddRate.Items.IndexOf("W1") ;
 
             txtEdus.Text = "1" ;
             lblServIdWarning.Text = "" ;
