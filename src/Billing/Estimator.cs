@@ -17,7 +17,7 @@ namespace DALNETEC.Billing
         private readonly FormBilling billingForm;
         private readonly Dictionary<string, int> estimates = new Dictionary<string, int>();
         private Dictionary<string, List<(DateTime date, double usage)>> history;
-        private Dictionary<string, (string status, string meterId, string routeNo, string dialCount)> meterData;
+        private Dictionary<string, (string status, string servId, string routeNo, string dialCount)> meterData;
         private DateTime? readDate;
         private float adjust;
 
@@ -225,7 +225,7 @@ namespace DALNETEC.Billing
             return history;
         }
 
-        private static int DialCount(Dictionary<string, (string status, string meterId, string routeNo, string dialCount)> meterData, string meterNo)
+        private static int DialCount(Dictionary<string, (string status, string servId, string routeNo, string dialCount)> meterData, string meterNo)
         {
             if (meterNo != null && meterData.TryGetValue(meterNo, out var meter) && int.TryParse(meter.dialCount, out int dials))
                 return dials;

@@ -130,7 +130,7 @@ namespace DALNETEC.Billing
         /// </summary>
         private void ProcessData()
         {
-            Dictionary<string, (string status, string meterId, string routeNo, string dialCount)> meterData =
+            Dictionary<string, (string status, string servId, string routeNo, string dialCount)> meterData =
                 DatabaseHelper.QueryMeterData();
 
             // stores read meter numbers to check for duplicate
@@ -181,9 +181,9 @@ namespace DALNETEC.Billing
                     continue;
                 }
 
-                var (status, meterId, routeNo, dialCount) = meterData[meterNo];
+                var (status, servId, routeNo, dialCount) = meterData[meterNo];
 
-                AddData(meterId, routeNo, dialCount);
+                AddData(servId, routeNo, dialCount);
 
                 if (status != "ACTIVE")
                 {

@@ -244,14 +244,14 @@ namespace DALNETEC
         }
 
         // Every meter by number: its utility's status, service ID, route and number of dials (none: 6)
-        public static Dictionary<string, (string status, string meterId, string routeNo, string dialCount)> QueryMeterData()
+        public static Dictionary<string, (string status, string servId, string routeNo, string dialCount)> QueryMeterData()
         {
             DataTable table = QueryData($@"  SELECT U.METER_NO, U.SERV_STAT, U.SERV_ID, S.ROUTE_NO, U.NO_OF_DIAL
                                 FROM {DbCfg.UtilityTbl} U
                                 LEFT JOIN {DbCfg.ServiceTbl} S ON S.SERV_ID = U.SERV_ID
                                 WHERE U.METER_NO IS NOT NULL AND U.METER_NO <> ''");
 
-            var meters = new Dictionary<string, (string status, string meterId, string routeNo, string dialCount)>();
+            var meters = new Dictionary<string, (string status, string servId, string routeNo, string dialCount)>();
             foreach (DataRow row in table.Rows)
             {
                 string meterNo = row["METER_NO"].ToString();
