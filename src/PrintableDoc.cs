@@ -22,7 +22,7 @@ namespace DALNETEC
 
         public static void Preview(string filePath, bool browser = false, bool landscape = false)
         {
-            // ✅ Open in default browser
+            // Open in default browser
             if (browser && !string.IsNullOrEmpty(filePath))
             {
                 Process.Start(new ProcessStartInfo
@@ -34,7 +34,7 @@ namespace DALNETEC
             }
 
 
-            // ✅ Otherwise, preview inside WinForms
+            // Otherwise, preview inside WinForms
             if (string.IsNullOrEmpty(filePath))
                 return;
 
@@ -96,7 +96,7 @@ namespace DALNETEC
             report.DataSources.Clear();
             report.DataSources.Add(new ReportDataSource("RoutesDataSet", filteredTable));
 
-            // ✅ Pass Company parameter
+            // Pass Company parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
 
             // Render PDF
@@ -104,7 +104,7 @@ namespace DALNETEC
             File.WriteAllBytes(outputPath, bytes);
         }
 
-        // New method to generate a report based on a given template
+        // Generates a report based on a given template
         public void GenerateReport(ReportTemplate template, string sort)
         {
             // Assume template.Query is the SELECT statement to generate data.
@@ -117,26 +117,26 @@ namespace DALNETEC
                 if (dataTable.Columns.Contains(sort ?? ""))
                     dataTable = new DataView(dataTable, "", $"[{sort}]", DataViewRowState.CurrentRows).ToTable();
 
-                // ✅ Flatten the table explicitly to the universal schema
+                // Flatten the table explicitly to the universal schema
                 List<ReportTemplate.UniversalRow> records = FlattenTable(dataTable);
 
-                // ✅ Set output path
+                // Set output path
                 outputPath = Path.Combine(projectFolder, @"Reporting\" + template.Name + ".pdf");
 
-                // ✅ Create LocalReport
+                // Create LocalReport
                 var report = new LocalReport();
                 report.ReportPath = Path.Combine(projectFolder, @"Reporting\GenericReport.rdlc");
 
-                // ✅ Bind flattened records, not the raw DataTable
+                // Bind flattened records, not the raw DataTable
                 report.DataSources.Clear();
                 report.DataSources.Add(new ReportDataSource("UniversalDataSet", records));
 
-                // ✅ Pass parameters
+                // Pass parameters
                 report.SetParameters(new ReportParameter("Company", CoCfg.Name));
                 report.SetParameters(new ReportParameter("Sort", sort));
                 report.SetParameters(new ReportParameter("ReportName", template.Name));
 
-                // ✅ Render to PDF
+                // Render to PDF
                 byte[] bytes = report.Render("PDF");
                 File.WriteAllBytes(outputPath, bytes);
             }
@@ -161,7 +161,7 @@ namespace DALNETEC
             return result;
         }
 
-        // New method to generate an Open Balance Report from a list of Customers
+        // Generates an Open Balance Report from a list of Customers
         public void GenerateOpenBalanceReport(List<Customer> customers, string sort)
         {
             outputPath = Path.Combine(projectFolder, @"Reporting\OpenBalanceReport.pdf");
@@ -172,7 +172,7 @@ namespace DALNETEC
             report.DataSources.Clear();
             report.DataSources.Add(new ReportDataSource("CustomerDataSet", customers));
 
-            // ✅ Pass parameter
+            // Pass parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
             report.SetParameters(new ReportParameter("Sort", sort));
 
@@ -203,7 +203,7 @@ namespace DALNETEC
             report.DataSources.Add(new ReportDataSource("UsageSummaryDataSet", ds.UsageSummary));
             report.DataSources.Add(new ReportDataSource("AcctServCountsDataSet", ds.AcctServCounts));
 
-            // ✅ Pass company as parameter
+            // Pass company as parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
             report.SetParameters(new ReportParameter("Sort", "Name"));
             report.SetParameters(new ReportParameter("MonthYear", firstday.ToString("MMMM")+" "+ year.ToString()));
@@ -229,7 +229,7 @@ namespace DALNETEC
             report.DataSources.Clear();
             report.DataSources.Add(new ReportDataSource("DEPWaterUsageDataSet", ds.DEPWaterUsage));
 
-            // ✅ Pass company as parameter
+            // Pass company as parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
             report.SetParameters(new ReportParameter("StartDate", start.ToString()));
             report.SetParameters(new ReportParameter("EndDate", end.ToString()));
@@ -260,7 +260,7 @@ namespace DALNETEC
             report.DataSources.Add(new ReportDataSource("UsageSummaryDataSet", ds.UsageSummary));
             report.DataSources.Add(new ReportDataSource("AcctServCountsDataSet", ds.AcctServCounts));
 
-            // ✅ Pass company as parameter
+            // Pass company as parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
             report.SetParameters(new ReportParameter("Sort", "Size"));
             report.SetParameters(new ReportParameter("MonthYear", firstday.ToString("MMMM") + " " + year.ToString()));
@@ -285,7 +285,7 @@ namespace DALNETEC
             report.DataSources.Clear();
             report.DataSources.Add(new ReportDataSource("AccountsDataSet", ds.Accounts));
 
-            // ✅ Pass company as parameter
+            // Pass company as parameter
             report.SetParameters(new ReportParameter("Company", CoCfg.Name));
             report.SetParameters(new ReportParameter("Sort", sort));
             report.SetParameters(new ReportParameter("Filter", filter));
