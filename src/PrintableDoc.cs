@@ -190,9 +190,9 @@ namespace DALNETEC
             usageDataAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
             usageDataAdapter.Fill(ds.UsageSummary, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
             
-            var servicecounts = new v2_MDMSDBDataSetTableAdapters.AcctServCountsTableAdapter();
-            servicecounts.Connection.ConnectionString = DbCfg.ConnectionString;
-            servicecounts.Fill(ds.AcctServCounts, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
+            var countsAdapter = new v2_MDMSDBDataSetTableAdapters.AcctServCountsTableAdapter();
+            countsAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
+            countsAdapter.Fill(ds.AcctServCounts, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
             
             var report = new LocalReport();
             report.ReportPath = Path.Combine(projectFolder, @"Reporting\UsageSummary.rdlc");
@@ -247,9 +247,9 @@ namespace DALNETEC
             usageDataAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
             usageDataAdapter.Fill(ds.UsageSummary, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
 
-            var servicecounts = new v2_MDMSDBDataSetTableAdapters.AcctServCountsTableAdapter();
-            servicecounts.Connection.ConnectionString = DbCfg.ConnectionString;
-            servicecounts.Fill(ds.AcctServCounts, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
+            var countsAdapter = new v2_MDMSDBDataSetTableAdapters.AcctServCountsTableAdapter();
+            countsAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
+            countsAdapter.Fill(ds.AcctServCounts, firstday.ToString(), new DateTime(year, month, DateTime.DaysInMonth(year, month)).ToString());
 
             var report = new LocalReport();
             report.ReportPath = Path.Combine(projectFolder, @"Reporting\UsageByMeterSize.rdlc");
@@ -273,9 +273,9 @@ namespace DALNETEC
             outputPath = Path.Combine(projectFolder, @"Reporting\AccountsReport.pdf");
             var ds = new v2_MDMSDBDataSet();
             ds.EnforceConstraints = false;
-            var AccountDataAdapter = new v2_MDMSDBDataSetTableAdapters.AccountsTableAdapter();
-            AccountDataAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
-            AccountDataAdapter.Fill(ds.Accounts);
+            var accountsAdapter = new v2_MDMSDBDataSetTableAdapters.AccountsTableAdapter();
+            accountsAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
+            accountsAdapter.Fill(ds.Accounts);
 
             var report = new LocalReport();
             report.ReportPath = Path.Combine(projectFolder, @"Reporting\Accounts.rdlc");
@@ -298,9 +298,9 @@ namespace DALNETEC
             outputPath = Path.Combine(projectFolder, @"Reporting\AccountContactsReport.pdf");
             var ds = new v2_MDMSDBDataSet();
             ds.EnforceConstraints = false;
-            var AccountDataAdapter = new v2_MDMSDBDataSetTableAdapters.AccountsTableAdapter();
-            AccountDataAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
-            AccountDataAdapter.Fill(ds.Accounts);
+            var accountsAdapter = new v2_MDMSDBDataSetTableAdapters.AccountsTableAdapter();
+            accountsAdapter.Connection.ConnectionString = DbCfg.ConnectionString;
+            accountsAdapter.Fill(ds.Accounts);
 
 
 
