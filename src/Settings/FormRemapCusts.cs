@@ -236,7 +236,7 @@ public class FormRemapCusts : Form
 		return true;
 	}
 
-	private void dgvCustomers_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+	private void dgvMapped_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 	{
 		string linkedName = dgvMapped.Rows[e.RowIndex].Cells["C_NAME"].Value?.ToString();
 		Color? color = null;
@@ -370,7 +370,7 @@ public class FormRemapCusts : Form
 		dgvMapped.Size = new Size(720, 575);
 		dgvMapped.TabIndex = 1;
 		toolTip.SetToolTip(dgvMapped, "All 'ACTIVE' MMDMS accounts and the\r\nQuickBooks customer they are linked to.");
-		dgvMapped.CellFormatting += dgvCustomers_CellFormatting;
+		dgvMapped.CellFormatting += dgvMapped_CellFormatting;
 		lblErrorCount.AutoSize = true;
 		lblErrorCount.Font = new Font("Segoe UI", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		lblErrorCount.Location = new Point(12, 623);
