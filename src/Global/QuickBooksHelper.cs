@@ -296,16 +296,16 @@ namespace DALNETEC
             qbxml.AppendChild(msgsRq);
             msgsRq.SetAttribute("onError", "stopOnError");
 
-            var invoiceAddRq = doc.CreateElement("CreditMemoAddRq");
-            msgsRq.AppendChild(invoiceAddRq);
-            invoiceAddRq.SetAttribute("requestID", "2");
+            var creditMemoAddRq = doc.CreateElement("CreditMemoAddRq");
+            msgsRq.AppendChild(creditMemoAddRq);
+            creditMemoAddRq.SetAttribute("requestID", "2");
 
-            var invoiceAdd = doc.CreateElement("CreditMemoAdd");
-            invoiceAddRq.AppendChild(invoiceAdd);
+            var creditMemoAdd = doc.CreateElement("CreditMemoAdd");
+            creditMemoAddRq.AppendChild(creditMemoAdd);
 
             // Customer Ref
             var customerRef = doc.CreateElement("CustomerRef");
-            invoiceAdd.AppendChild(customerRef);
+            creditMemoAdd.AppendChild(customerRef);
             if (GetCustomerListIds()?.ContainsKey(customer.AcctNo) == true)
             {
                 customerRef.AppendChild(doc.CreateElement("ListID")).InnerText = GetCustomerListIds()[customer.AcctNo];
@@ -313,33 +313,33 @@ namespace DALNETEC
             else { return null; }
 
             // Dates
-            invoiceAdd.AppendChild(doc.CreateElement("TxnDate")).InnerText = postDate.ToString("yyyy-MM-dd");
-            invoiceAdd.AppendChild(doc.CreateElement("RefNumber")).InnerText = refNo;
+            creditMemoAdd.AppendChild(doc.CreateElement("TxnDate")).InnerText = postDate.ToString("yyyy-MM-dd");
+            creditMemoAdd.AppendChild(doc.CreateElement("RefNumber")).InnerText = refNo;
             if (serviceLoc != null)
             {
                 // ShipAddress
                 var shipAddress = doc.CreateElement("ShipAddress");
-                invoiceAdd.AppendChild(shipAddress);
+                creditMemoAdd.AppendChild(shipAddress);
                 shipAddress.AppendChild(doc.CreateElement("Addr1")).InnerText = serviceLoc.AddrNumber + " " + serviceLoc.AddrName;
                 shipAddress.AppendChild(doc.CreateElement("City")).InnerText = CoCfg.City.ToUpper();
                 shipAddress.AppendChild(doc.CreateElement("State")).InnerText = CoCfg.State;
                 shipAddress.AppendChild(doc.CreateElement("PostalCode")).InnerText = CoCfg.Zip;
             }
-            invoiceAdd.AppendChild(doc.CreateElement("IsToBePrinted")).InnerText = "false";
+            creditMemoAdd.AppendChild(doc.CreateElement("IsToBePrinted")).InnerText = "false";
 
 
             // Sales Tax Code Ref for Ship Address
             var salesTaxCodeRef = doc.CreateElement("CustomerSalesTaxCodeRef");
-            invoiceAdd.AppendChild(salesTaxCodeRef);
+            creditMemoAdd.AppendChild(salesTaxCodeRef);
             salesTaxCodeRef.AppendChild(doc.CreateElement("FullName")).InnerText = "NON";
 
-            invoiceAdd.AppendChild(doc.CreateElement("Other")).InnerText = customer.AcctNo;
+            creditMemoAdd.AppendChild(doc.CreateElement("Other")).InnerText = customer.AcctNo;
 
             // Loop through line items
             foreach (var (itemName, description, qty, amount) in lineItems)
             {
                 var lineAdd = doc.CreateElement("CreditMemoLineAdd");
-                invoiceAdd.AppendChild(lineAdd);
+                creditMemoAdd.AppendChild(lineAdd);
 
                 var itemRef = doc.CreateElement("ItemRef");
                 lineAdd.AppendChild(itemRef);
